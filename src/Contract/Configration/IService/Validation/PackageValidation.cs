@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Quantum.FrameWorkCore.EFEx.DynamicSearch;
+using Quantum.FrameWorkCore.EFEx.DynamicSearch.Model;
+using SCM.Contract.Common.Util.Validation;
+using SCM.Contract.Configration.IService.Proxy;
+using SCM.Configration.DTO.View;
+
+namespace SCM.Contract.Configration.IService.Validation
+{
+    /// <summary>
+    /// 包装校验
+    /// </summary>
+    public class PackageValidation : ValidationAbstract
+    {
+        /// <summary>
+        /// 获取数据信息
+        /// </summary>
+        /// <typeparam name="T">返回对象类型</typeparam>
+        /// <param name="id">编号</param>
+        /// <returns></returns>
+        public override List<T> GetModelByID<T>(string id)
+        {
+            var searchParameters = new SearchParameters()
+            {
+                PageInfo = new PageInfo()
+                {
+                    CurrentPage = 1,
+                    PageSize = 99999
+                }
+            };
+            // PackID and PackGID are OR-ed through the "key" group, so either identifier finds the
+            // package.
+            searchParameters.QueryModel.Items.Add(new ConditionItem()
+            {
+                Field = "PackID",
+                Method = QueryMethod.Equal,
+                Value = id,
+                OrGroup = "key"
+            });
+            searchParameters.QueryModel.Items.Add(new ConditionItem()
+            {
+                Field = "PackGID",
+                Method = QueryMethod.Equal,
+                Value = id,
+                OrGroup = "key"
+            });
+            // Only active packages count; an inactive package reports NotMatch.
+            searchParameters.QueryModel.Items.Add(new ConditionItem()
+            {
+                Field = "IS_ACTIVE",
+                Method = QueryMethod.Equal,
+                Value = "Y"
+            });
+            return BaseInfoServiceProxy.GetInstance().GetQueryPackageConvertModeList(ref searchParameters) as List<T>;
+        }
+    }
+}
