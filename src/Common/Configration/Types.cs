@@ -1,0 +1,4 @@
+namespace SCM.Contract.Common.Configration
+{
+    public class ConvertValueItem { }
+}

@@ -1,0 +1,6 @@
+namespace SCM.Contract.Common
+{
+    public class MatrixDistanceCalcParam { }
+    public class MatrixDistanceSortParam { }
+    public class SortResult { }
+}

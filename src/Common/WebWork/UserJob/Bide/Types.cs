@@ -1,0 +1,4 @@
+namespace SCM.Contract.Common.WebWork.UserJob.Bide
+{
+    public class SkuDeliveryJobParameter { }
+}

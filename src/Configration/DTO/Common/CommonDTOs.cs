@@ -1,0 +1,5 @@
+namespace SCM.Configration.DTO.Common
+{
+    public class AuthorizationInput { }
+    public class SetActiveInput { }
+}

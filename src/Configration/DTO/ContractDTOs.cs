@@ -1,0 +1,4 @@
+namespace SCM.Contract.Configration.DTO
+{
+    public class DTOEventLog { }
+}

@@ -1,0 +1,5 @@
+namespace SCM.Configration.DTO.Jobs
+{
+    public class SyncBaseDataToConfigurationJobsParameter { }
+    public class SyncBaseDataToConfigurationJobsResult { }
+}

@@ -1,0 +1,5 @@
+namespace SCM.Configration.DTO.Param
+{
+    public class GetExchangeParam { }
+    public class GetUdfMenuAndFunctionParam { }
+}

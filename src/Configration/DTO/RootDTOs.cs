@@ -1,0 +1,6 @@
+namespace SCM.Configration.DTO
+{
+    public class OperationLogEditDTO { }
+    public class OperationLogQueryDTO { }
+    public class Options { }
+}

@@ -1,0 +1,5 @@
+namespace SCM.Configration.DTO.Synchronization
+{
+    public class ConfigrationSyncResult { }
+    public class SyncItemDTO { }
+}
