@@ -17,9 +17,11 @@ namespace SCM.Contract.Configration.IService.Features
         public void ConfigureServices(IServiceCollection services, IConfiguration configuration, IHostEnvironment hostEnvironment)
         {
             // Resource and UDF fallback providers are singletons and must hold no per-request
-            // state; the other three are scoped to the request.
+            // state; the other five are scoped to the request.
             services.AddSingleton<IResourceBase, ResourceBase>();
             services.AddScoped<IExcelTemplateGetter, ExcelTemplateGetter>();
+            services.AddScoped<IResourceGetter, ResourceGetter>();
+            services.AddScoped<IBusinessExceptionFactory, BusinessExceptionFactory>();
             services.AddScoped<IConfigSysCodeService, ConfigSysCodeService>();
             services.AddScoped<IActionPermissonCheck, ActionPermissonCheck>();
             services.AddSingleton<IUdfQueryCacheFallbackProvider, UdfQueryCacheFallbackProvider>();

@@ -26,8 +26,8 @@ namespace SCM.Contract.Configration.IService.Validation
                 }
             };
 
-            // Both items in the OrGroup "key" compare the id against ZoneGID.
-            param.QueryModel.Items.Add(new ConditionItem { Field = "ZoneGID", Method = QueryMethod.EqualTo, Value = id, OrGroup = "key" });
+            // ZoneID and ZoneGID share the OrGroup "key", so the id may be either code.
+            param.QueryModel.Items.Add(new ConditionItem { Field = "ZoneID", Method = QueryMethod.EqualTo, Value = id, OrGroup = "key" });
             param.QueryModel.Items.Add(new ConditionItem { Field = "ZoneGID", Method = QueryMethod.EqualTo, Value = id, OrGroup = "key" });
             param.QueryModel.Items.Add(new ConditionItem { Field = "IS_ACTIVE", Method = QueryMethod.EqualTo, Value = "Y" });
             // The level is passed as the string "5". Only active zones of this level are returned.

@@ -1,0 +1,31 @@
+namespace Backend.Tests
+{
+    public class ExampleTests
+    {
+        [Fact]
+        public void ExampleHostRunsJobsFromItsDataFile()
+        {
+            var output = new StringWriter();
+            var previous = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                var data = Path.Combine(AppContext.BaseDirectory, "data.json");
+                var json = File.ReadAllText(data).Replace("\"Germany\"", "\"Deutschland\"");
+                var changed = Path.GetTempFileName();
+                File.WriteAllText(changed, json);
+                var entry = typeof(SCM.Example.ExampleHost).Assembly.EntryPoint;
+                entry.Invoke(null, new object[] { new[] { changed } });
+            }
+            finally
+            {
+                Console.SetOut(previous);
+            }
+            var text = output.ToString();
+            Assert.Contains("DEU = Deutschland", text);
+            Assert.Contains("Customer C001: found, GID CG-001, name Acme Trading", text);
+            Assert.Contains("Customer C999: NotMatch", text);
+            Assert.Contains("Languages: zh-CN, en-US", text);
+        }
+    }
+}
