@@ -273,7 +273,7 @@ namespace Backend.Tests
             Assert.Equal((false, Code.NotMatch, null, null, null, "[CHAR2_CODE(JP)]/[DIVISION_CODE(110000)]未匹配到基础数据"), R(validator.DivisionCheck("110000", "JP")));
             Assert.Equal((false, Code.NotMatch, null, null, null, "[DIVISION_CODE(120000)]未匹配到基础数据"), R(validator.DivisionCheck("120000", "CN")));
             Assert.Equal((false, Code.MultipleMatch, null, null, null, "[CHAR2_CODE(CN)]/[DIVISION_CODE(130000)]匹配到多条主数据"), R(validator.DivisionCheck("130000", "CN")));
-            Assert.Equal(Code.MultipleMatch, validator.DivisionCheck("110000", "").ErrorCode);
+            Assert.Equal((false, Code.MultipleMatch, null, null, null, "[DIVISION_CODE(110000)]匹配到多条主数据"), R(validator.DivisionCheck("110000", "")));
         }
 
         [Fact]

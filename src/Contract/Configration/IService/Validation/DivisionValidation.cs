@@ -120,7 +120,7 @@ namespace SCM.Contract.Configration.IService.Validation
             {
                 result.Success = false;
                 result.ErrorCode = ValidationResultErrorCode.MultipleMatch;
-                result.ErrorMsg = $"[{C.R(param.DomainFieldName)}({param.DomainValue})]匹配到多条主数据";
+                result.ErrorMsg = $"[{C.R(param.IdFildName)}({param.IdValue})]匹配到多条主数据";
                 if (filterByDomain)
                 {
                     result.ErrorMsg = $"[{C.R(param.DomainFieldName)}({param.DomainValue})]/[{C.R(param.IdFildName)}({param.IdValue})]匹配到多条主数据";
