@@ -215,6 +215,7 @@ namespace Backend.Tests
             host.Add(new WareHouseQueryDTO { WAREHOUSE_ID = "W1", WAREHOUSE_NAME = "Hub", IS_ACTIVE = "Y" }, new WareHouseQueryDTO { WAREHOUSE_ID = "W2", WAREHOUSE_NAME = "Barn", IS_ACTIVE = "N" });
             host.Add(new DepartmentQueryDTO { DEPARTMENT_ID = "D2", DEPARTMENT_NAME = "Sales" }, new DepartmentQueryDTO { DEPARTMENT_ID = "D1", DEPARTMENT_NAME = "Ops" });
             host.Add(new ServiceProviderQueryDTO { ServiceProviderGID = "SPG2", ServiceProviderID = "SP2", ServiceProviderName = "Swift" },
+                new ServiceProviderQueryDTO { ServiceProviderGID = "SPG3", ServiceProviderID = "SP3", ServiceProviderName = "Zoom" },
                 new ServiceProviderQueryDTO { ServiceProviderGID = "SPG1", ServiceProviderID = "SP1", ServiceProviderName = "Acme" });
             host.Add(Tm("TMG1", "ROAD", "Y", host.Ttid, 2, "D1"), Tm("TMG2", "AIR", "Y", host.Ttid, 1, "D1"), Tm("TMG3", "SEA", "N", host.Ttid, 3, "D1"),
                 Tm("TMG4", "RAIL", "Y", Other, 3, "D1"), Tm("TMG5", "PIPE", "Y", host.Ttid, 3, "D2"));
@@ -227,7 +228,8 @@ namespace Backend.Tests
             Assert.Equal("F1=Plant", Get<IConvertFactorys>());
             Assert.Equal("W1=Hub", Get<IConvertWareHouses>());
             Assert.Equal("D1=Ops,D2=Sales", Get<IConvertDepartment>());
-            Assert.Equal("SPG1=SP1(Acme),SPG2=SP2(Swift)", Get<IServiceProviderConvert>());
+            Assert.Equal("SPG1=SP1(Acme),SPG2=SP2(Swift),SPG3=SP3(Zoom)", Get<IServiceProviderConvert>());
+            Assert.Equal("SPG1=SP1(Acme),SPG2=SP2(Swift)", Get<IServiceProviderConvert>("page@2"));
             Assert.Equal("TMG2=AIR,TMG1=ROAD", Get<IConvertTransportMode>());
             Assert.Equal("PG2=Carton,PG1=Pallet", Get<IPackageUomConvert>());
             Assert.Equal("PG2=CTN,PG1=PLT", Get<IPackageIdUomConvert>());
@@ -264,7 +266,8 @@ namespace Backend.Tests
             host.Add(new StatusValueDTO { STATUS_TYPE = "ORDER", STATUS_ID = "10", DESCRIPTION = "Open", TTID = host.Ttid },
                 new StatusValueDTO { STATUS_TYPE = "ORDER", STATUS_ID = "30", DESCRIPTION = "Lost", TTID = Other },
                 new StatusValueDTO { STATUS_TYPE = "TASK", STATUS_ID = "10", DESCRIPTION = "Todo", TTID = host.Ttid },
-                new StatusValueDTO { STATUS_TYPE = "TASK", STATUS_ID = "20", DESCRIPTION = "Done", TTID = host.Ttid });
+                new StatusValueDTO { STATUS_TYPE = "TASK", STATUS_ID = "20", DESCRIPTION = "Done", TTID = host.Ttid },
+                new StatusValueDTO { STATUS_TYPE = "TASK", STATUS_ID = "15", DESCRIPTION = "Held", TTID = Other });
             host.Add(new SysModule { SysId = "TMS", SysName = "Transport", SysEnName = "TMS", Modules = { Module("M1", "Orders", "Order"), Module("M2", "Bills", "Bill") } },
                 new SysModule { SysId = "WMS", SysName = "Warehouse", SysEnName = "WMS", Modules = { Module("M1", "Stock orders", "StockOrder"), Module("M3", "Stock", "Stock") } });
 

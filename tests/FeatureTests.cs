@@ -35,10 +35,11 @@ namespace Backend.Tests
         {
             var host = new TestHost();
             host.Add(
-                new PrivateSysCodeQueryDTO { CodeType = "Unit", CodeID = "KG", CodeName = "Kilogram", IS_ACTIVE = "Y", SORT_NO = 2 },
-                new PrivateSysCodeQueryDTO { CodeType = "Unit", CodeID = "G", CodeName = "Gram", IS_ACTIVE = "Y", SORT_NO = 1 },
-                new PrivateSysCodeQueryDTO { CodeType = "Unit", CodeID = "T", CodeName = "Ton", IS_ACTIVE = "N", SORT_NO = 0 },
-                new PrivateSysCodeQueryDTO { CodeType = "Size", CodeID = "L", CodeName = "Large", IS_ACTIVE = "Y", SORT_NO = 0 });
+                new PrivateSysCodeQueryDTO { CodeType = "Unit", CodeID = "KG", CodeName = "Kilogram", IS_ACTIVE = "Y", SORT_NO = 2, TTID = host.Ttid },
+                new PrivateSysCodeQueryDTO { CodeType = "Unit", CodeID = "G", CodeName = "Gram", IS_ACTIVE = "Y", SORT_NO = 1, TTID = "PUBLIC" },
+                new PrivateSysCodeQueryDTO { CodeType = "Unit", CodeID = "LB", CodeName = "Pound", IS_ACTIVE = "Y", SORT_NO = 3, TTID = "OTHER" },
+                new PrivateSysCodeQueryDTO { CodeType = "Unit", CodeID = "T", CodeName = "Ton", IS_ACTIVE = "N", SORT_NO = 0, TTID = host.Ttid },
+                new PrivateSysCodeQueryDTO { CodeType = "Size", CodeID = "L", CodeName = "Large", IS_ACTIVE = "Y", SORT_NO = 0, TTID = host.Ttid });
             host.Add(
                 new PublicSysCodeQueryDTO { CodeType = "Mode", CodeID = "20", CodeName = "Air", IS_ACTIVE = "Y" },
                 new PublicSysCodeQueryDTO { CodeType = "Mode", CodeID = "10", CodeName = "Road", IS_ACTIVE = "Y" });

@@ -217,9 +217,9 @@ namespace Backend.Tests
         {
             var host = new TestHost("20", null, "D1");
             host.Add(new DTOQueryDomain { DomainName = "D1" }, new DTOQueryDomain { DomainName = "D2" });
-            host.Add(new PrivateSysCodeQueryDTO { CodeType = "ServiceProviderGroup", CodeID = "G1" },
-                new PrivateSysCodeQueryDTO { CodeType = "ServiceProviderGroup", CodeID = "G2" },
-                new PrivateSysCodeQueryDTO { CodeType = "Other", CodeID = "G3" });
+            host.Add(new PrivateSysCodeQueryDTO { CodeType = "ServiceProviderGroup", CodeID = "G1", TTID = host.Ttid },
+                new PrivateSysCodeQueryDTO { CodeType = "ServiceProviderGroup", CodeID = "G2", TTID = host.Ttid },
+                new PrivateSysCodeQueryDTO { CodeType = "Other", CodeID = "G3", TTID = host.Ttid });
             host.Add(new CountryQueryDTO { CHAR2_CODE = "CN", ENABLE = "N" });
 
             var domain = Validator(Domain);
@@ -244,9 +244,9 @@ namespace Backend.Tests
         public void PrivateSysCodeSucceedsWhenAnyActiveCodeOfTheTypeMatches()
         {
             var host = new TestHost("20", null, "D1");
-            host.Add(new PrivateSysCodeQueryDTO { CodeType = "OrderType", CodeID = "A", IS_ACTIVE = "Y" },
-                new PrivateSysCodeQueryDTO { CodeType = "OrderType", CodeID = "B", IS_ACTIVE = "N" },
-                new PrivateSysCodeQueryDTO { CodeType = "Other", CodeID = "C", IS_ACTIVE = "Y" });
+            host.Add(new PrivateSysCodeQueryDTO { CodeType = "OrderType", CodeID = "A", IS_ACTIVE = "Y", TTID = host.Ttid },
+                new PrivateSysCodeQueryDTO { CodeType = "OrderType", CodeID = "B", IS_ACTIVE = "N", TTID = host.Ttid },
+                new PrivateSysCodeQueryDTO { CodeType = "Other", CodeID = "C", IS_ACTIVE = "Y", TTID = host.Ttid });
             var validator = Validator(PrivateSysCode);
 
             var partial = validator.Validate<PrivateSysCodeQueryDTO>(new ValidationParam { IdValue = "C,A", CodeType = "OrderType" });

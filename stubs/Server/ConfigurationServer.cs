@@ -43,7 +43,13 @@ namespace SCM.StandIn.Server
             return store.Table<PrivateSysCodeQueryDTO>().Where(x => x.TTID == Public || x.TTID == LoginTtid).ToList();
         }
 
-        public List<PrivateSysCodeQueryDTO> GetQueryPrivateSysCodeList(ref SearchParameters searchParameters) => store.Query<PrivateSysCodeQueryDTO>(searchParameters);
+        /// <summary>
+        /// The private codes of PUBLIC and of the signed-in tenant that the search selects.
+        /// </summary>
+        public List<PrivateSysCodeQueryDTO> GetQueryPrivateSysCodeList(ref SearchParameters searchParameters)
+        {
+            return store.Query(searchParameters, store.Table<PrivateSysCodeQueryDTO>().Where(x => x.TTID == Public || x.TTID == LoginTtid));
+        }
 
         public List<PrivateSysCodeTypeQueryDTO> GetQueryPrivateSysCodeTypeList(ref SearchParameters searchParameters) => store.Query<PrivateSysCodeTypeQueryDTO>(searchParameters);
 
@@ -75,12 +81,12 @@ namespace SCM.StandIn.Server
         }
 
         /// <summary>
-        /// The steps of a status type; a step whose id is among the key values is the current one.
+        /// The signed-in tenant's steps of a status type; a step whose id is among the key values is the current one.
         /// </summary>
         public List<StatusBarPara> GetStatusBarParas(string statusType, object[] keyValue)
         {
             var keys = (keyValue ?? new object[0]).Select(Convert.ToString).ToList();
-            return GetStatusValuesByType(statusType, null)
+            return GetStatusValuesByType(statusType, LoginTtid)
                 .Select(x => new StatusBarPara { STATUS_ID = x.STATUS_ID, DESCRIPTION = x.DESCRIPTION, IsCurrent = keys.Contains(x.STATUS_ID) })
                 .ToList();
         }

@@ -48,8 +48,8 @@ namespace SCM.StandIn.Server
         }
 
         /// <summary>
-        /// The rows the search selects, sorted by its SortField (or SortDirection) and paged
-        /// unless paging is off.
+        /// The rows the search selects, sorted by its SortField (or SortDirection) and paged;
+        /// with paging off, the first page.
         /// </summary>
         public List<T> Query<T>(SearchParameters searchParameters, IEnumerable<T> rows = null)
         {
@@ -63,9 +63,9 @@ namespace SCM.StandIn.Server
             }
             if (pageInfo.IsPaging)
             {
-                query = query.Skip(Math.Max(pageInfo.CurrentPage - 1, 0) * pageInfo.PageSize).Take(pageInfo.PageSize);
+                query = query.Skip(Math.Max(pageInfo.CurrentPage - 1, 0) * pageInfo.PageSize);
             }
-            return query.ToList();
+            return query.Take(pageInfo.PageSize).ToList();
         }
     }
 }
