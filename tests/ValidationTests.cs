@@ -4,6 +4,7 @@ using SCM.Configration.DTO.Edit;
 using SCM.Configration.DTO.Query;
 using SCM.Contract.Common.Util.Validation;
 using SCM.Contract.Common.Util.Validation.Attribute;
+using SCM.Contract.Configration.IService.Validation;
 using SCM.Contract.Configration.IService.Validation.Extensions;
 using SCM.RoleManage.DTO;
 using Code = SCM.Contract.Common.Util.Validation.ValidationResultErrorCode;
@@ -293,6 +294,22 @@ namespace Backend.Tests
             Assert.Equal((false, "区划不存在或未启用=>国家二字码:CN,区划层级:市,区划代码:110000"), (otherLevel.Success, otherLevel.ErrorMsg));
             var disabled = validator.Validate<DivisionEditDTO>(new ValidationParam { IdValue = "110100", CountryChar2Code = "CN", DivisionLevel = 2 });
             Assert.Equal((false, "区划不存在或未启用=>国家二字码:CN,区划层级:市,区划代码:110100"), (disabled.Success, disabled.ErrorMsg));
+        }
+
+        [Fact]
+        public void DivisionLevelCheckersFindTheSeededDivisionAndReportAnUnknownCode()
+        {
+            var host = new TestHost("20", null, "D1");
+            var checkers = new ValidationAbstract[] { new DivisionProvinceValidation(), new DivisionCityValidation(), new DivisionCountyValidation(), new DivisionStreetValidation() };
+            var levels = new[] { "省", "市", "区县", "街道" };
+            for (var level = 1; level <= 4; level++)
+            {
+                host.Add(new DivisionEditDTO { CHAR2_CODE = "CN", DIVISION_LEVEL = level, DIVISION_CODE = "D" + level, ENABLE = "Y" });
+                var found = checkers[level - 1].Validate<DivisionEditDTO>(new ValidationParam { IdValue = "D" + level, CountryChar2Code = "CN", DivisionLevel = level });
+                Assert.Equal((level, true, "D" + level), (level, found.Success, found.ResultDto.DIVISION_CODE));
+                var unknown = checkers[level - 1].Validate<DivisionEditDTO>(new ValidationParam { IdValue = "X", CountryChar2Code = "CN", DivisionLevel = level });
+                Assert.Equal((false, $"未找到区划=>国家二字码:CN,区划层级:{levels[level - 1]},区划代码:X"), (unknown.Success, unknown.ErrorMsg));
+            }
         }
 
         [Fact]

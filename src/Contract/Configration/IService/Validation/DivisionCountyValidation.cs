@@ -30,7 +30,7 @@ namespace SCM.Contract.Configration.IService.Validation
             // The level comes from param.DivisionLevel, not from this class, so the lookup matches
             // whatever level the caller passes.
             DivisionEditDTO dto = DivisionServiceProxy.GetInstance().GetDivisionEditDTO(param.CountryChar2Code, param.DivisionLevel, param.IdValue);
-            if (dto == null)
+            if (dto?.DIVISION_CODE == null)
             {
                 returnValue.Success = false;
                 // Only the labels go through R() for localization; the country code, level name
