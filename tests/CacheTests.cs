@@ -163,21 +163,21 @@ namespace Backend.Tests
         public void ClientCacheExtensionKeepsEditDtosForTheRequestOnly()
         {
             var host = new TestHost();
-            host.Add(new TransportModeEditDTO { TransportModeGID = "TMG-R1", TransportModeID = "R1" });
-            host.Add(new ServiceProviderEditDTO { ServiceProviderGID = "SPG-R1", ServiceProviderID = "R1" });
+            host.Add(new TransportModeEditDTO { TransportModeGID = "TMG-R1" });
+            host.Add(new ServiceProviderEditDTO { ServiceProviderGID = "SPG-R1" });
             var proxy = BaseInfoServiceProxy.GetInstance();
             (string, string) Both(string n) =>
-                (proxy.GetCacheTransportModeEditDTO("TMG-" + n)?.TransportModeID, proxy.GetCacheServiceProviderEditDTO("SPG-" + n)?.ServiceProviderID);
-            Assert.Equal(("R1", "R1"), Both("R1"));
+                (proxy.GetCacheTransportModeEditDTO("TMG-" + n)?.TransportModeGID, proxy.GetCacheServiceProviderEditDTO("SPG-" + n)?.ServiceProviderGID);
+            Assert.Equal(("TMG-R1", "SPG-R1"), Both("R1"));
             Assert.Equal((null, null), Both("R2"));
             host.Store.Table<TransportModeEditDTO>().Clear();
             host.Store.Table<ServiceProviderEditDTO>().Clear();
-            host.Add(new TransportModeEditDTO { TransportModeGID = "TMG-R2", TransportModeID = "R2" });
-            host.Add(new ServiceProviderEditDTO { ServiceProviderGID = "SPG-R2", ServiceProviderID = "R2" });
+            host.Add(new TransportModeEditDTO { TransportModeGID = "TMG-R2" });
+            host.Add(new ServiceProviderEditDTO { ServiceProviderGID = "SPG-R2" });
 
             // Same request: the found DTOs come from PerRequestData, the nulls were not kept.
-            Assert.Equal(("R1", "R1"), Both("R1"));
-            Assert.Equal(("R2", "R2"), Both("R2"));
+            Assert.Equal(("TMG-R1", "SPG-R1"), Both("R1"));
+            Assert.Equal(("TMG-R2", "SPG-R2"), Both("R2"));
 
             // A new request (no flowed request data) asks the server again.
             (string, string) next = default;
@@ -296,7 +296,7 @@ namespace Backend.Tests
             ItemQueryDTO Item(string n, string active, string owner, string domain) =>
                 new ItemQueryDTO { ItemID = "I" + n, ItemGID = "IG" + n, IsActive = active, OwnerGID = owner, DOMAIN = domain };
             host.Add(Item("3", "Y", "OWN", "D1"), Item("1", null, null, "D1"), Item("2", "Y", "OTHER", "D1"), Item("4", "N", "OWN", "D1"), Item("5", "Y", "OWN", "D2"));
-            host.Add(new ItemEditDTO { ItemGID = "IG1", ItemID = "I1" }, new ItemEditDTO { ItemGID = "", ItemID = "BLANK" });
+            host.Add(new ItemEditDTO { ItemGID = "IG1" }, new ItemEditDTO { ItemGID = "" });
             var proxy = BaseInfoServiceProxy.GetInstance();
             string[] Ids(List<ItemQueryDTO> rows) => rows.Select(x => x.ItemID).ToArray();
 
@@ -307,7 +307,7 @@ namespace Backend.Tests
             Assert.Equal(new[] { "I2", "I5" }, Ids(proxy.GetItemByGIDsNoDataInsulate(L("IG2", "IG5"))));
             Assert.Equal("IG4", proxy.GetItemByID("I4").ItemGID);
             Assert.Null(proxy.GetItemByID("I5"));
-            Assert.Equal("I1", proxy.GetItemByGID("IG1").ItemID);
+            Assert.Equal("IG1", proxy.GetItemByGID("IG1").ItemGID);
             Assert.Null(proxy.GetItemByGID(""));
 
             // Only IsActive "N" is dropped; a customer user also gets the items without an owner.
@@ -338,7 +338,7 @@ namespace Backend.Tests
             }
             foreach (var n in new[] { "3", "2", "1" })
             {
-                host.Add(new CustomerLocationQueryDTO { CustomerID = "K" + n, CustomerGID = "KG" + n, LocationID = "L" + n });
+                host.Add(new CustomerLocationQueryDTO { CustomerID = "K" + n, CustomerGID = "KG" + n });
             }
             var proxy = BaseInfoServiceProxy.GetInstance();
 
@@ -353,7 +353,7 @@ namespace Backend.Tests
             Assert.Equal(new[] { "CC2" }, proxy.GetCostCenterModeList("CC1", "CCG2").Select(x => x.COST_CENTER_ID));
             Assert.Equal(new[] { "P2" }, proxy.GetProjectModeList("P1", "PG2").Select(x => x.PROJECT_ID));
             Assert.Equal(new[] { "W2" }, proxy.GetWareHouseModeList("W1", "WG2").Select(x => x.WAREHOUSE_ID));
-            Assert.Equal(new[] { "L1", "L3" }, proxy.GetCustomerLocationModeList("KG3", "K1").Select(x => x.LocationID));
+            Assert.Equal(new[] { "K1", "K3" }, proxy.GetCustomerLocationModeList("KG3", "K1").Select(x => x.CustomerID));
             Assert.Equal(new[] { "PK1", "PK3" }, proxy.GetPackageConvertQueryDTOList(new[] { "PK1", "PKG3" }.Select(x => x)).Select(x => x.PackID));
         }
 

@@ -7,12 +7,12 @@ namespace Backend.Tests
         {
             var output = new StringWriter();
             var previous = Console.Out;
+            var changed = Path.GetTempFileName();
             Console.SetOut(output);
             try
             {
                 var data = Path.Combine(AppContext.BaseDirectory, "data.json");
                 var json = File.ReadAllText(data).Replace("\"Germany\"", "\"Deutschland\"");
-                var changed = Path.GetTempFileName();
                 File.WriteAllText(changed, json);
                 var entry = typeof(SCM.Example.ExampleHost).Assembly.EntryPoint;
                 entry.Invoke(null, new object[] { new[] { changed } });
@@ -20,6 +20,7 @@ namespace Backend.Tests
             finally
             {
                 Console.SetOut(previous);
+                File.Delete(changed);
             }
             var text = output.ToString();
             Assert.Contains("DEU = Deutschland", text);

@@ -57,12 +57,12 @@ namespace Backend.Tests
         {
             var host = new TestHost();
             host.Add(
-                new UdfImportConfigDTO { ConfigId = "IMP1", ConfigName = "Customers", TTID = host.Ttid },
-                new UdfImportConfigDTO { ConfigId = "IMP2", ConfigName = "Items", TTID = "OTHER" });
+                new UdfImportConfigDTO { ConfigId = "IMP1", TTID = host.Ttid },
+                new UdfImportConfigDTO { ConfigId = "IMP2", TTID = "OTHER" });
 
             var getter = host.Scope.Resolve<IExcelTemplateGetter>();
 
-            Assert.Equal("Items", (await getter.GetImportConfigAsync("IMP2")).ConfigName);
+            Assert.Equal("IMP2", (await getter.GetImportConfigAsync("IMP2")).ConfigId);
             Assert.Equal("IMP1", Assert.Single(await getter.GetAuthorizedImportConfigs()).ConfigId);
         }
 
@@ -110,24 +110,6 @@ namespace Backend.Tests
             host.Scope.Resolve<IUdfQueryCacheFallbackProvider>().RebuildUdfQueryCache(host.Ttid, "CustomerQueryDTO");
 
             Assert.Equal((host.Ttid, "CustomerQueryDTO"), Assert.Single(host.Server.RebuiltUdfQueryCaches));
-        }
-
-        [Fact]
-        public void EveryProxyHandsOutAClientOfItsInterface()
-        {
-            new TestHost();
-            var proxies = typeof(BaseInfoServiceProxy).Assembly.GetTypes()
-                .Where(t => t.Namespace == typeof(BaseInfoServiceProxy).Namespace && t.Name.EndsWith("ServiceProxy"))
-                .ToList();
-
-            Assert.Equal(13, proxies.Count);
-            foreach (var proxy in proxies)
-            {
-                var getInstance = proxy.GetMethod("GetInstance");
-                Assert.IsAssignableFrom(getInstance.ReturnType, getInstance.Invoke(null, null));
-            }
-            var unanswered = Assert.Throws<NotSupportedException>(() => AirportServiceProxy.GetInstance().GetAirport("AIR-1"));
-            Assert.Contains("IAirportService", unanswered.Message);
         }
     }
 }

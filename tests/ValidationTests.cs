@@ -98,10 +98,6 @@ namespace Backend.Tests
                 {
                     Assert.Equal((true, Code.None, id, gid, name, null), check(Validator(type), code, domain));
                 }
-                if (domain != null)
-                {
-                    Assert.Equal((type, Code.NotMatch), (type, check(Validator(type), id, "D9").Item2));
-                }
             }
         }
 

@@ -1,5 +1,4 @@
 // Namespaces that the contract's using directives name but that hold no type it uses.
-namespace Quantum.FrameWorkCore.Common { }
 namespace Quantum.FrameWorkCore.Common.Data { }
 namespace Quantum.FrameWorkCore.Domain { }
 namespace Quantum.Framework.EnumerableExtensions { }

@@ -49,7 +49,6 @@ namespace SCM.RoleManage.DTO
     {
         public string DomainName { get; set; }
         public string DISPLAY_DOMAIN_NAME { get; set; }
-        public string TTID { get; set; }
     }
 
     public class WHConfigQueryDTO

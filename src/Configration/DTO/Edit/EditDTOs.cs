@@ -49,7 +49,6 @@ namespace SCM.Configration.DTO.Edit
     public class ItemEditDTO
     {
         public string ItemGID { get; set; }
-        public string ItemID { get; set; }
     }
     public class ItemMeasureEditDTO { }
     public class LocationEditDTO { }
@@ -80,7 +79,6 @@ namespace SCM.Configration.DTO.Edit
     public class ServiceProviderEditDTO
     {
         public string ServiceProviderGID { get; set; }
-        public string ServiceProviderID { get; set; }
     }
     public class ServiceProviderPaymentPlanEditDTO { }
     public class ServiceProviderTruckEditDTO { }
@@ -92,7 +90,6 @@ namespace SCM.Configration.DTO.Edit
     public class TransportModeEditDTO
     {
         public string TransportModeGID { get; set; }
-        public string TransportModeID { get; set; }
     }
     public class TTJalvaviaDcLimitationEditDTO { }
     public class TtKmtOilinoutManagerEditDTO { }

@@ -83,7 +83,6 @@ namespace SCM.Configration.DTO.Query
     {
         public string CustomerID { get; set; }
         public string CustomerGID { get; set; }
-        public string LocationID { get; set; }
     }
     public class CustomerQueryDTO
     {

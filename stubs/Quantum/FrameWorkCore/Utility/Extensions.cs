@@ -37,17 +37,11 @@ namespace System
         }
 
         /// <summary>
-        /// Joins the values with the separator; with a positive maxCount, only that many are
-        /// joined and the ellipsis is appended when more remain.
+        /// Joins the values with the separator.
         /// </summary>
         public static string ToSplit(this IEnumerable<string> source, string separator, int maxCount, string ellipsis)
         {
-            var values = source.ToList();
-            if (maxCount <= 0 || values.Count <= maxCount)
-            {
-                return string.Join(separator, values);
-            }
-            return string.Join(separator, values.Take(maxCount)) + ellipsis;
+            return string.Join(separator, source);
         }
     }
 }

@@ -6,7 +6,6 @@ namespace Quantum.Framework.ImportExport.DTO.Import
     public class UdfImportConfigDTO
     {
         public string ConfigId { get; set; }
-        public string ConfigName { get; set; }
         public string TTID { get; set; }
     }
 }
