@@ -48,7 +48,7 @@ namespace SCM.StandIn.Server
         /// </summary>
         public List<PrivateSysCodeQueryDTO> GetQueryPrivateSysCodeList(ref SearchParameters searchParameters)
         {
-            return store.Query(searchParameters, store.Table<PrivateSysCodeQueryDTO>().Where(x => x.TTID == Public || x.TTID == LoginTtid));
+            return store.Query(searchParameters, GetAllPrivateSysCodeByCache());
         }
 
         public List<PrivateSysCodeTypeQueryDTO> GetQueryPrivateSysCodeTypeList(ref SearchParameters searchParameters) => store.Query<PrivateSysCodeTypeQueryDTO>(searchParameters);
