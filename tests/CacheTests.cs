@@ -259,7 +259,7 @@ namespace Backend.Tests
             Assert.Null(proxy.GetCustomerMode("K9"));
             Assert.Equal("K1", proxy.GetCustomerBuMode("KG1").CustomerID);
             Assert.Null(proxy.GetCustomerBuMode("K2"));
-            Assert.Equal(new[] { "K1" }, Ids(proxy.GetCustomerBuByGIDList(L("K1", "KG3"))));
+            Assert.Equal(new[] { "K1" }, Ids(proxy.GetCustomerBuByGIDList(L("K1", "K2", "KG3"))));
             Assert.Equal(new[] { "K1" }, Ids(proxy.GetCustomerBuByGIDList("KG1", "K3")));
 
             // A customer user sees its own customer, except through the NoDataInsulate look-ups.

@@ -60,6 +60,7 @@ namespace Backend.Tests
         [Theory]
         [InlineData("D1", "S1=NS1,S2=NS2,DefaultValue=S2", "S1=NS1,S2=NS2,S4=NS4,DefaultValue=S2")]
         [InlineData(null, "S1=NS1,S2=NS2,S3=NS3,S4=NS4,DefaultValue=S2", "S1=NS1,S2=NS2,S3=NS3,S4=NS4,DefaultValue=S2")]
+        [InlineData("D2", "S3=NS3", "S3=NS3,S4=NS4")]
         public void DataFilterKeepsUserDomainsAndDropsBlankDomainUnlikeTmsCodes(string domain, string filtered, string tms)
         {
             var host = new TestHost("20", null, domain == null ? new string[0] : new[] { domain });
@@ -171,7 +172,7 @@ namespace Backend.Tests
         public void GeographyConvertersListCountriesAndActiveDivisions()
         {
             var host = new TestHost();
-            host.Add(Cc3("CN", "CHN", "China"), Cc3("US", "USA", "America"), Cc3("CN", "CHX", "Cathay"));
+            host.Add(Cc3("CN", "CHN", "China"), Cc3("US", "USA", "America"), Cc3("CN", "CHX", "Cathay"), Cc3("CN", "CHN", "Zhongguo"), Cc3("US", null, "Nowhere"));
             AddCountries(host);
             host.Add(new ProvinceInfoQueryDTO { ProvinceID = "P1", IS_ACTIVE = "Y" }, new ProvinceInfoQueryDTO { ProvinceID = "P2", IS_ACTIVE = "N" },
                 new ProvinceInfoQueryDTO { ProvinceID = "P1", IS_ACTIVE = "Y" });
@@ -249,6 +250,7 @@ namespace Backend.Tests
             Assert.Equal("B=Blue,R=Red,S=Small", Get<IConvertLotAttributeCode>(""));
             Assert.Equal("SIZE=Size", Get<IConvertLotAttributeCodeGroup>("SI"));
             Assert.Equal("B=Blue,R=Red,S=Small", Get<IConvertLotAttributeCodeInGroup>("COLOR,SIZE"));
+            host.Add(Lot("S", "Small", "SIZE", "Dimension", "PUBLIC"));
             Assert.Equal("COLOR=Colour,SIZE=Size", Get<IConvertVasClassGroupId>());
             Assert.Equal("V1=Pack,V2=Label", Get<IConvertConfigrationTblCode>("VAS_CLASS"));
             Assert.Equal("", Get<IConvertConfigrationTblCode>("OTHER"));
@@ -331,7 +333,8 @@ namespace Backend.Tests
             host.Add(new CountryInfoQueryDTO { CountryCode2ID = "DE", CountryCode3ID = "DEU", CountryName = "Germany" },
                 new CountryInfoQueryDTO { CountryCode2ID = "FR", CountryCode3ID = "FRA", CountryName = "France" },
                 new CountryInfoQueryDTO { CountryCode2ID = "DE", CountryCode3ID = "DEX", CountryName = "Alemania" },
-                new CountryInfoQueryDTO { CountryCode2ID = "FX", CountryCode3ID = "FRA", CountryName = "Francia" });
+                new CountryInfoQueryDTO { CountryCode2ID = "FX", CountryCode3ID = "FRA", CountryName = "Francia" },
+                new CountryInfoQueryDTO { CountryCode2ID = "DE", CountryCode3ID = null, CountryName = "Deutschland" });
         }
 
         private static OwnerQueryDTO Owner(string id, string name, string active, string ttid)

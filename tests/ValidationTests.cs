@@ -238,7 +238,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void PrivateSysCodeSucceedsWhenAnyActiveCodeOfTheTypeMatches()
+        public void PrivateSysCodeSucceedsOnlyWhenEveryCodeIsAnActiveCodeOfTheType()
         {
             var host = new TestHost("20", null, "D1");
             host.Add(new PrivateSysCodeQueryDTO { CodeType = "OrderType", CodeID = "A", IS_ACTIVE = "Y", TTID = host.Ttid },
@@ -246,13 +246,16 @@ namespace Backend.Tests
                 new PrivateSysCodeQueryDTO { CodeType = "Other", CodeID = "C", IS_ACTIVE = "Y", TTID = host.Ttid });
             var validator = Validator(PrivateSysCode);
 
-            var partial = validator.Validate<PrivateSysCodeQueryDTO>(new ValidationParam { IdValue = "C,A", CodeType = "OrderType" });
-            Assert.Equal((true, "C,A", "A"), (partial.Success, partial.IdValue, partial.ResultDto.CodeID));
-            Assert.Equal(new[] { "A" }, partial.ResultDtoList.Select(x => x.CodeID));
+            var found = validator.Validate<PrivateSysCodeQueryDTO>(new ValidationParam { IdValue = "A,,A", CodeType = "OrderType" });
+            Assert.Equal((true, "A,,A", "A"), (found.Success, found.IdValue, found.ResultDto.CodeID));
+            Assert.Equal(new[] { "A" }, found.ResultDtoList.Select(x => x.CodeID));
 
-            var none = validator.Validate<PrivateSysCodeQueryDTO>(new ValidationParam { IdValue = "B,C", CodeType = "OrderType" });
-            Assert.Equal((false, Code.None, "字典值不存在或未启用=>类型名称:OrderType,类型代码:B,C"), (none.Success, none.ErrorCode, none.ErrorMsg));
-            Assert.Null(none.ResultDtoList);
+            foreach (var codes in new[] { "C,A", "A,B" })
+            {
+                var partial = validator.Validate<PrivateSysCodeQueryDTO>(new ValidationParam { IdValue = codes, CodeType = "OrderType" });
+                Assert.Equal((false, Code.None, "字典值不存在或未启用=>类型名称:OrderType,类型代码:" + codes), (partial.Success, partial.ErrorCode, partial.ErrorMsg));
+                Assert.Null(partial.ResultDtoList);
+            }
         }
 
         [Fact]

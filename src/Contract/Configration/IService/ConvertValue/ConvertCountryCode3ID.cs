@@ -40,9 +40,12 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 {
                     foreach (CountryCode3QueryDTO info in list)
                     {
-                        // Add throws on a repeated three-letter code or a null code, and nothing
-                        // here catches it, so the cache is then never set.
-                        result.Add(info.CountryCode3ID, info.CountryName);
+                        // The first country seen wins for a repeated code; a row without a code is
+                        // skipped.
+                        if (info.CountryCode3ID != null && !result.ContainsKey(info.CountryCode3ID))
+                        {
+                            result.Add(info.CountryCode3ID, info.CountryName);
+                        }
                     }
                 }
 

@@ -54,12 +54,12 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 }
                 else if (param == "CountryCode3ID")  //国家三位码
                 {
-                    list = list.GroupBy(p => p.CountryCode3ID).Where(p => p.Count() == 1).Select(p => p.FirstOrDefault()).ToList();
+                    list = list.GroupBy(p => p.CountryCode3ID).Where(p => p.Count() == 1 && p.Key != null).Select(p => p.FirstOrDefault()).ToList();
                     result = list.ToDictionary(p => p.CountryCode3ID, p => p.CountryCode3ID);
                 }
                 else if (param == "CountryCode3ID_Name") //国家三位码_名称
                 {
-                    list = list.GroupBy(p => p.CountryCode3ID).Where(p => p.Count() == 1).Select(p => p.FirstOrDefault()).ToList();
+                    list = list.GroupBy(p => p.CountryCode3ID).Where(p => p.Count() == 1 && p.Key != null).Select(p => p.FirstOrDefault()).ToList();
                     // When the filtered list is empty the map stays the new empty dictionary set
                     // above.
                     if (list.Any())
@@ -69,7 +69,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 }
                 else if (param == "CountryCode3ID_2ID") //国家三位码_二位码
                 {
-                    list = list.GroupBy(p => p.CountryCode3ID).Where(p => p.Count() == 1).Select(p => p.FirstOrDefault()).ToList();
+                    list = list.GroupBy(p => p.CountryCode3ID).Where(p => p.Count() == 1 && p.Key != null).Select(p => p.FirstOrDefault()).ToList();
                     result = list.ToDictionary(p => p.CountryCode3ID, p => p.CountryCode2ID);
                 }
                 else if (param == "CountryCode2ID_3ID") //国家二位码_三位码

@@ -33,8 +33,9 @@ namespace SCM.Contract.Configration.IService.ConvertValue
             {
                 foreach (CountryInfoQueryDTO info in list)
                 {
-                    // The first country seen wins for a repeated code; a null code throws.
-                    if (!result.ContainsKey(info.CountryCode3ID))
+                    // The first country seen wins for a repeated code; a row without a code is
+                    // skipped.
+                    if (info.CountryCode3ID != null && !result.ContainsKey(info.CountryCode3ID))
                     {
                         result.Add(info.CountryCode3ID, info.CountryName.R());
                     }

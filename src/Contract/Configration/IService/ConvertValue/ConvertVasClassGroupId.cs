@@ -47,7 +47,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 var result = BaseInfoServiceProxy.GetInstance().GetQueryLotAttributeCodeList(ref searchModel);
 
                 // Distinct is applied to the (GROUP_ID, GROUP_NAME) pair, so one GROUP_ID with two
-                // different names survives twice and the second Add throws.
+                // different names survives twice; the first name seen is kept.
                 var groupIdList = result.Select(a => new
                 {
                     GROUP_ID = a.GROUP_ID,
@@ -57,7 +57,10 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 {
                     foreach(var group in groupIdList)
                     {
-                        ret.Add(group.GROUP_ID, group.GROUP_NAME );
+                        if (!ret.ContainsKey(group.GROUP_ID))
+                        {
+                            ret.Add(group.GROUP_ID, group.GROUP_NAME );
+                        }
                     }
                 }
             }

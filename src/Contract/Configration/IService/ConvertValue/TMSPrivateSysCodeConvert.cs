@@ -99,8 +99,8 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                             }
                         }
                     }
-                    // The default is taken before sorting and before the domain filter, so it can
-                    // name a code that is left out of the result.
+                    // The default is taken before sorting; if the domain filter below leaves it out,
+                    // the first default that remains takes its place.
                     defaultDto = resList.FirstOrDefault(x=>x.IS_DEFAULT == "Y");
                     resList = resList.OrderBy(x => x.SORT_NO).ThenBy(y => y.CodeID).ToList();
                     bool flag = true;
@@ -132,6 +132,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                             if (allDomain.Any())
                             {
                                 resList = resList.Where(p => allDomain.Contains(p.DOMAIN) || string.IsNullOrWhiteSpace(p.DOMAIN)).ToList();
+                                if (!resList.Contains(defaultDto)) defaultDto = resList.FirstOrDefault(x => x.IS_DEFAULT == "Y");
                             }
                         }
                         catch (Exception ex)

@@ -74,9 +74,9 @@ namespace SCM.Contract.Configration.IService.Validation
             var dtoList = BaseInfoServiceProxy.GetInstance().GetQueryPrivateSysCodeList(ref searchParameters);
 
             #region 数据检验
-            // Fails only when none of the codes match; with "A,B" a match on A alone still
-            // succeeds, and ErrorCode is left at its default.
-            if (!dtoList.Any())
+            // Fails unless every listed code matches; with "A,B" a match on A alone fails too, and
+            // ErrorCode is left at its default.
+            if (!dtoList.Any() || divisionList.Any(w => !dtoList.Any(d => d.CodeID == w)))
             {
                 result.Success = false;
                 result.ErrorMsg = "字典值不存在或未启用".R() + "=>" + "类型名称".R() + ":" + param?.CodeType + "," + "类型代码".R() + ":" + param?.IdValue;

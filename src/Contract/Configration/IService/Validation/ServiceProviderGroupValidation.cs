@@ -81,6 +81,8 @@ namespace SCM.Contract.Configration.IService.Validation
             // Codes not returned by the lookup are the invalid ones; for input "A,B" where only A
             // exists, the result is ["B"].
             var serviceProviderItems = serviceProviders.FindAll(w => !serviceProviderGroupIdList.Contains(w));
+            vr.ResultDtoList = searchRes as List<T>;
+            vr.ResultDto = vr.ResultDtoList?.Any() == true ? vr.ResultDtoList.FirstOrDefault() : default(T);
             if (serviceProviderItems.Any())
             {
                 vr = new ValidationResult<T>

@@ -308,7 +308,7 @@ namespace SCM.Contract.Configration.IService.Proxy.Extension
             parames.QueryModel.Items.Add(new ConditionItem { Field = "IS_ACTIVE", Method = QueryMethod.Equal, Value = "Y" });
             parames.QueryModel.Items.Add(new ConditionItem { Field = "CustomerID", OrGroup = "customerBu", Method = QueryMethod.In, Value = customerIDs.ToArray() });
             parames.QueryModel.Items.Add(new ConditionItem { Field = "CustomerGID", OrGroup = "customerBu", Method = QueryMethod.In, Value = customerIDs.ToArray() });
-            return proxy.GetQueryCustomerModeList(ref parames);
+            return proxy.GetQueryCustomerBuModeList(ref parames);
         }
         /// <summary>
         /// 根据客户编号获取客户信息

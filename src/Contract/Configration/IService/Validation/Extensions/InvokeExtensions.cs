@@ -37,14 +37,14 @@ namespace SCM.Contract.Configration.IService.Validation.Extensions
         }
 
         /// <summary>
-        /// Goes through Validate with a plain ValidationParam rather than DefaultValidate with a
-        /// typed parameter class, so setValueAction is not passed on from here.
+        /// Uses a plain ValidationParam, since the group checker reads no field names; the first
+        /// matched group code goes to setValueAction.
         /// </summary>
         public static ValidationResult<PrivateSysCodeQueryDTO> ServiceProviderGroupCheck(this IOpenApiValidation source,
            string idValue, string domainValue, Action<PrivateSysCodeQueryDTO> setValueAction = null)
         {
-            return source.Validate<PrivateSysCodeQueryDTO>(new ValidationParam()
-            { IdValue = idValue, DomainValue = domainValue });
+            return source.DefaultValidate<PrivateSysCodeQueryDTO>(new ValidationParam()
+            { IdValue = idValue, DomainValue = domainValue }, setValueAction);
         }
         #endregion
         #region customer
@@ -336,10 +336,9 @@ namespace SCM.Contract.Configration.IService.Validation.Extensions
         public static ValidationResult<DTOQueryDomain> DomainCheck(this IOpenApiValidation source,
           string idValue, string domainValue, Action<DTOQueryDomain> setValueAction = null)
         {
-            // Like ServiceProviderGroupCheck, this uses Validate with a plain ValidationParam, and
-            // setValueAction is not handed to the call.
-            return source.Validate<DTOQueryDomain>(new ValidationParam()
-            { IdValue = idValue, DomainValue = domainValue });
+            // Like ServiceProviderGroupCheck, this uses a plain ValidationParam.
+            return source.DefaultValidate<DTOQueryDomain>(new ValidationParam()
+            { IdValue = idValue, DomainValue = domainValue }, setValueAction);
         }
         #endregion
     }
