@@ -17,7 +17,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
         {
             // Starts from the private system code dictionary for the given code type.
             var dics =
-                ((IConvertValue)ConvertValueRegister.ResolveConvertValue<SCM.Contract.ConvertValue.Configration.IPrivateSysCodeConvert>())
+                ConvertValueRegister.ResolveConvertValue<IPrivateSysCodeConvert>()
                     .GetConvertDictionary(param);
             // Airport, Port and Station are dropped, so screens using this convert never offer
             // them as address types.

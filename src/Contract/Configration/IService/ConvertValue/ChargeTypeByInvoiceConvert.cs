@@ -8,7 +8,6 @@ namespace SCM.Contract.Configration.IService.ConvertValue
     {
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            // May return null; then null is passed on unchanged.
             var dics = new TMSPrivateSysCodeConvert().GetConvertDictionary(param);
             if (dics != null)
             {

@@ -16,7 +16,6 @@ namespace SCM.Contract.Configration.IService.ConvertValue
             if (!UserContext.IsLogin())
                 return dics;
             var list = ConvertValueExtensions.DataFilter(ConfigCacheHelper.GetPrivateSysCodeByCache("ChargeTypePSC"));
-            var user = UserContext.GetLoginUser();
             // These codes are left out of the charge type list; ChargeTypeByInvoiceConvert removes
             // the same set.
             var removeCode = new string[]

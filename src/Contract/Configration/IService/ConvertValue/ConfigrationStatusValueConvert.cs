@@ -23,8 +23,6 @@ namespace SCM.Contract.Configration.IService.ConvertValue
             //验证是否已经登录
             if (UserContext.IsLogin())
             {
-                //获取用户信息
-                var user = UserContext.GetLoginUser();
                 var list = ConfigCacheHelper.GetStatusValuesByType(statusType);
                 if (list != null && list.Count > 0)
                 {

@@ -56,7 +56,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                         if (list != null && list.Count > 0)
                         {
                             // ToDictionary throws if two active rows share a VAS_CLASS_ID.
-                            value = list.ToDictionary<SCM.Configration.DTO.Query.VasClassQueryDTO, string, string>((SCM.Configration.DTO.Query.VasClassQueryDTO t) => t.VAS_CLASS_ID, (SCM.Configration.DTO.Query.VasClassQueryDTO t) => t.VAS_CLASS_NAME);
+                            value = list.ToDictionary(t => t.VAS_CLASS_ID, t => t.VAS_CLASS_NAME);
                         }
                     }
                     // The list is cached even when null, but a null read looks the same as a miss.

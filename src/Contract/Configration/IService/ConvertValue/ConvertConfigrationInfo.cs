@@ -15,22 +15,20 @@ namespace SCM.Contract.Configration.IService.ConvertValue
         {
             var dics = new Dictionary<string, string>();
             // The user is read before the login check and is only used once IsLogin is true.
-            var model = UserContext.GetLoginUser();
+            var loginUser = UserContext.GetLoginUser();
             // Only OWNER is handled; other params return an empty dictionary.
             if (param == "OWNER" && UserContext.IsLogin())
             {
-                dics = new Dictionary<string,string>();
-
-                var q = new SearchParameters
+                var searchParameters = new SearchParameters
                 {
                     PageInfo =
                         new Quantum.FrameWorkCore.EFEx.DynamicSearch.PageInfo()
                         { CurrentPage = 1, PageSize = 9999, IsPaging=false, SortField = "OwnerID" }
                 };
                 // Owners are filtered to the current user's TTID and to active rows only.
-                q.QueryModel.Items.Add(new ConditionItem() { Field = "TTID", Method = QueryMethod.Equal, Value = model.TTID });
-                q.QueryModel.Items.Add(new ConditionItem() { Field = "IS_ACTIVE", Method = QueryMethod.Equal, Value = "Y" });
-                var list = BaseInfoServiceProxy.GetInstance().GetQueryOwnerModeList(ref q);
+                searchParameters.QueryModel.Items.Add(new ConditionItem() { Field = "TTID", Method = QueryMethod.Equal, Value = loginUser.TTID });
+                searchParameters.QueryModel.Items.Add(new ConditionItem() { Field = "IS_ACTIVE", Method = QueryMethod.Equal, Value = "Y" });
+                var list = BaseInfoServiceProxy.GetInstance().GetQueryOwnerModeList(ref searchParameters);
 
                 if (list != null && list.Count > 0)
                 {

@@ -55,9 +55,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                         if (list != null && list.Count > 0)
                         {
                             // Throws on a duplicate VAS_CLASS_ID among active rows.
-                            value = list.ToDictionary<SCM.Configration.DTO.Query.VasClassQueryDTO, string, string>(t => t.VAS_CLASS_ID,
-                                t =>
-                                    t.VAS_CLASS_NAME);
+                            value = list.ToDictionary(t => t.VAS_CLASS_ID, t => t.VAS_CLASS_NAME);
                         }
                     }
                     // A null list is stored too, yet it reads back as a miss on the next call.

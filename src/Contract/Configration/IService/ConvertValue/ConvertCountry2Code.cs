@@ -42,15 +42,11 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 {
                     foreach (CountryCode3QueryDTO info in list)
                     {
-
-                        string key = info.CountryCode2ID;
-                        string value = info.CountryCode2ID;
-
                         // Duplicate two-letter codes keep the first row seen instead of throwing
                         // on Add.
-                        if (!result.ContainsKey(key))
+                        if (!result.ContainsKey(info.CountryCode2ID))
                         {
-                            result.Add(key, value);
+                            result.Add(info.CountryCode2ID, info.CountryCode2ID);
 
                         }
                     }

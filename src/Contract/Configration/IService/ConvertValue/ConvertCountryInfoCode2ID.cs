@@ -43,14 +43,10 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                     {
                         foreach (CountryInfoQueryDTO info in list)
                         {
-
-                            string key = info.CountryCode2ID;
-                            string value = info.CountryCode2ID;
-
                             // Repeated codes keep the first row.
-                            if (!result.ContainsKey(key))
+                            if (!result.ContainsKey(info.CountryCode2ID))
                             {
-                                result.Add(key, value);
+                                result.Add(info.CountryCode2ID, info.CountryCode2ID);
 
                             }
                         }

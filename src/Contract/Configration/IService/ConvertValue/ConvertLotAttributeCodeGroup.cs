@@ -19,13 +19,11 @@ namespace SCM.Contract.Configration.IService.ConvertValue
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
 
-            var dic = new Dictionary<string, string>();
             var page = new SearchParameters { PageInfo = { CurrentPage = 1, PageSize = 1000, SortField = string.Join(",", "GROUP_ID", "CODE_ID") } };
             if (!string.IsNullOrEmpty(param))
                 page.QueryModel.Items.Add(new ConditionItem("GROUP_ID", QueryMethod.Like, param));
 
-            dic = BaseInfoServiceProxy.GetInstance().GetQueryLotAttributeCodeGroupDic(ref page);
-            return dic;
+            return BaseInfoServiceProxy.GetInstance().GetQueryLotAttributeCodeGroupDic(ref page);
         }
     }
 }

@@ -27,8 +27,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 {"Dissemble",new ManufactureProcessesTypeInfo{Key="Dissemble",Value="拆装"}},
                 {"VAS",new ManufactureProcessesTypeInfo{Key="VAS",GenerateFunc=()=>
                 {
-                    var convert=new ConverConfigurationTblCode();
-                    return convert.GetConvertDictionary("VAS_CLASS");
+                    return new ConverConfigurationTblCode().GetConvertDictionary("VAS_CLASS");
                 }}},
                 {"Outbound",new ManufactureProcessesTypeInfo{Key="Outbound",Link="VAS"}}
             };
@@ -48,10 +47,10 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 {
                     return _type;
                 }
-                var obj = PerRequestData.GetValue("MANUFACTURE_REQUIRED_TYPE_SC");
-                if (obj != null)
+                var requestType = PerRequestData.GetValue("MANUFACTURE_REQUIRED_TYPE_SC");
+                if (requestType != null)
                 {
-                    return Convert.ToString(obj);
+                    return Convert.ToString(requestType);
                 }
                 return null;
             }
@@ -60,7 +59,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
 
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            var helperdata = new Dictionary<string, ManufactureProcessesTypeInfo>();
+            var selectedTypes = new Dictionary<string, ManufactureProcessesTypeInfo>();
 
 
             var type = Type;
@@ -73,7 +72,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                     {
                         type = _typeMap[type].Link;
                     }
-                    helperdata.Add(type, _typeMap[type]);
+                    selectedTypes.Add(type, _typeMap[type]);
                 }
             }
             else
@@ -84,23 +83,23 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 {
                     if (string.IsNullOrEmpty(item.Value.Link))
                     {
-                        helperdata.Add(item.Key, item.Value);
+                        selectedTypes.Add(item.Key, item.Value);
                     }
                 }
             }
 
             var dic = new Dictionary<string, string>();
-            foreach (var items in helperdata)
+            foreach (var typeEntry in selectedTypes)
             {
-                if (!string.IsNullOrEmpty(items.Value.Value))
+                if (!string.IsNullOrEmpty(typeEntry.Value.Value))
                 {
-                    dic.Add(items.Value.Key, items.Value.Value);
+                    dic.Add(typeEntry.Value.Key, typeEntry.Value.Value);
                 }
-                else if (items.Value.GenerateFunc != null)
+                else if (typeEntry.Value.GenerateFunc != null)
                 {
                     // Generated keys that equal a fixed key such as "Assemble" would make Add
                     // throw.
-                    foreach (var item in items.Value.GenerateFunc())
+                    foreach (var item in typeEntry.Value.GenerateFunc())
                     {
                         dic.Add(item.Key, item.Value);
                     }

@@ -36,10 +36,10 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 // An empty USABLE_SERVICE_LEVEL leaves the full list, not an empty one.
                 if (customerInfo != null && !string.IsNullOrEmpty(customerInfo.USABLE_SERVICE_LEVEL))
                 {
-                    // Entries are compared as written, so a value with spaces like "A, B" matches
-                    // no " B" code.
-                    var customerInfoArray = customerInfo.USABLE_SERVICE_LEVEL.Split(',').ToList();
-                    list.RemoveAll(l => !customerInfoArray.Contains(l.CodeID));
+                    // Entries are compared as written, so in a value with spaces like "A, B" the
+                    // entry " B" matches no code "B".
+                    var usableServiceLevels = customerInfo.USABLE_SERVICE_LEVEL.Split(',').ToList();
+                    list.RemoveAll(l => !usableServiceLevels.Contains(l.CodeID));
                 }
             }
             return list.ConvertDictionary();

@@ -51,15 +51,15 @@ namespace SCM.Contract.Configration.IService.ConvertValue
 
                 #endregion
 
-                var lstipt = BaseInfoServiceProxy.GetInstance().GetQueryPrivateSysCodeTypeList(ref page);
-                if (lstipt != null && lstipt.Count > 0)
+                var codeTypeList = BaseInfoServiceProxy.GetInstance().GetQueryPrivateSysCodeTypeList(ref page);
+                if (codeTypeList != null && codeTypeList.Count > 0)
                 {
                     // Sorted by group name before the duplicate check, so a CodeType present in
                     // both PUBLIC and the tenant keeps the name that sorts first.
-                    foreach (var itipt in lstipt.OrderBy(x => x.GroupName))
+                    foreach (var codeType in codeTypeList.OrderBy(x => x.GroupName))
                     {
-                        if (!dic.ContainsKey(itipt.CodeType))
-                            dic.Add(itipt.CodeType, itipt.GroupName);
+                        if (!dic.ContainsKey(codeType.CodeType))
+                            dic.Add(codeType.CodeType, codeType.GroupName);
                     }
                 }
             }

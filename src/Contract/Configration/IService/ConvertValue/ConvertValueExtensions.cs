@@ -61,16 +61,16 @@ namespace SCM.Contract.Configration.IService.ConvertValue
             }
 
             var user = Quantum.FrameWorkCore.UserSession.UserContext.GetLoginUser();
-            var doMain = user.AllDomain;
+            var userDomains = user.AllDomain;
 
             // Rows pass only when their TTID is "PUBLIC" or the signed-in user's tenant.
             var ttids = new string[] { "PUBLIC", user.TTID };
 
             // With no domains on the user, the domain filter is skipped entirely and every domain
             // is kept.
-            if (doMain.Any())
+            if (userDomains.Any())
             {
-                privateSysCodeList =privateSysCodeList.FindAll(p => doMain.Contains(p.DOMAIN));
+                privateSysCodeList =privateSysCodeList.FindAll(p => userDomains.Contains(p.DOMAIN));
             }
 
             privateSysCodeList = privateSysCodeList.FindAll(m => m.IS_ACTIVE == "Y" && ttids.Contains(m.TTID));

@@ -44,18 +44,18 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                     }
                 };
 
-                var result = BaseInfoServiceProxy.GetInstance().GetQueryLotAttributeCodeList(ref searchModel);
+                var lotAttributeCodes = BaseInfoServiceProxy.GetInstance().GetQueryLotAttributeCodeList(ref searchModel);
 
                 // Distinct is applied to the (GROUP_ID, GROUP_NAME) pair, so one GROUP_ID with two
                 // different names survives twice; the first name seen is kept.
-                var groupIdList = result.Select(a => new
+                var groups = lotAttributeCodes.Select(a => new
                 {
                     GROUP_ID = a.GROUP_ID,
                     GROUP_NAME = a.GROUP_NAME
                 }).Distinct().ToList();
-                if(groupIdList != null && groupIdList.Count > 0)
+                if(groups != null && groups.Count > 0)
                 {
-                    foreach(var group in groupIdList)
+                    foreach(var group in groups)
                     {
                         if (!ret.ContainsKey(group.GROUP_ID))
                         {

@@ -27,8 +27,6 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                     return dict;
                 }
 
-                UserContext.GetLoginUser();
-
                 // Only rows used by TMS and active, sorted by PRIORITY ascending, unpaged.
                 var searchParam = new SearchParameters
                 {

@@ -36,8 +36,6 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 return dict;
             }
 
-            var loginUser = UserContext.GetLoginUser();
-
             var searchParam = new SearchParameters
             {
                 PageInfo = new PageInfo
@@ -51,9 +49,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
             //条件 TTID 技术条线 在网页生成时未设置查询参数
             searchParam.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem { Field = "IS_USED_TMS", Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal, Value = "Y" });
             searchParam.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem { Field = "IS_ACTIVE", Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal, Value = "Y" });
-            dict = BaseInfoServiceProxy.GetInstance().GetPackageConvertDictionary(ref searchParam);
-
-            return dict;
+            return BaseInfoServiceProxy.GetInstance().GetPackageConvertDictionary(ref searchParam);
         }
 
     }

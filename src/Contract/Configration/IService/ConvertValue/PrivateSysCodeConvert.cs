@@ -32,8 +32,8 @@ namespace SCM.Contract.Configration.IService.ConvertValue
         /// <returns></returns>
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            // Each param has its own per-request slot. The same key holds either the finished
-            // dictionary or the raw DTO list; the cast picks which one is there.
+            // Each param has its own per-request slot. It holds the raw DTO list (see below), so
+            // the dictionary read finds nothing there.
             var cacheKey = CACHE_KEY + param;
             Dictionary<string, string> privateDics = PerRequestData.GetValue(cacheKey) as Dictionary<string, string>;
             if (privateDics == null && UserContext.IsLogin())
@@ -70,10 +70,10 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                             {
                             // The resource text is used only when RESOURCE_KEY is set and actually
                             // resolves; otherwise CodeName is localised.
-                            var r = C.R(p.RESOURCE_KEY);
-                            if (!string.IsNullOrEmpty(p.RESOURCE_KEY) && r != p.RESOURCE_KEY)
+                            var resourceText = C.R(p.RESOURCE_KEY);
+                            if (!string.IsNullOrEmpty(p.RESOURCE_KEY) && resourceText != p.RESOURCE_KEY)
                             {
-                                privateDics.Add(p.CodeID, r);
+                                privateDics.Add(p.CodeID, resourceText);
                             }
                             else
                             {
@@ -98,8 +98,8 @@ namespace SCM.Contract.Configration.IService.ConvertValue
             {
                 // The domain filter runs on every call after the dictionary is built. A code with
                 // an empty DOMAIN is always kept.
-                var doMain = UserContext.GetLoginUser().AllDomain;
-                List<string> keys = privateDics.Keys.Select(p => p).ToList();
+                var userDomains = UserContext.GetLoginUser().AllDomain;
+                List<string> keys = privateDics.Keys.ToList();
 
                 List<PrivateSysCodeQueryDTO> privateSysCodeQueryDTOs = PerRequestData.GetValue(cacheKey) as List<PrivateSysCodeQueryDTO>;
                 if (privateSysCodeQueryDTOs != null && privateSysCodeQueryDTOs.Count > 0)
@@ -107,7 +107,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                     //只有一级下来的数据源需要根据Domain过滤，二级下拉菜单数据不需要
                     foreach (var p in privateSysCodeQueryDTOs.Where(a => a.CodeType == param && keys.Contains(a.CodeID)).ToList())
                     {
-                        if (!string.IsNullOrEmpty(p.DOMAIN) && !doMain.Contains(p.DOMAIN))
+                        if (!string.IsNullOrEmpty(p.DOMAIN) && !userDomains.Contains(p.DOMAIN))
                         {
                             privateDics.Remove(p.CodeID);
                         }

@@ -27,10 +27,10 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 {
                     if (!result.ContainsKey(item.CodeID))
                     {
-                        var r = C.R(item.RESOURCE_KEY);
-                        if (!string.IsNullOrEmpty(item.RESOURCE_KEY) && r != item.RESOURCE_KEY)
+                        var resourceText = C.R(item.RESOURCE_KEY);
+                        if (!string.IsNullOrEmpty(item.RESOURCE_KEY) && resourceText != item.RESOURCE_KEY)
                         {
-                            result.Add(item.CodeID, r);
+                            result.Add(item.CodeID, resourceText);
                         }
                         else
                         {

@@ -42,11 +42,11 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                 // keeps 99999. For example, "page@50" reads 50 rows.
                 if (param.IsNotNullOrEmpty() && param.Contains("page@"))
                 {
-                    var pageSize = param.Split('@').LastOrDefault();
-                    int tempPageSize;
-                    if (int.TryParse(pageSize, out tempPageSize))
+                    var pageSizeText = param.Split('@').LastOrDefault();
+                    int parsedPageSize;
+                    if (int.TryParse(pageSizeText, out parsedPageSize))
                     {
-                        searchParam.PageInfo.PageSize = tempPageSize;
+                        searchParam.PageInfo.PageSize = parsedPageSize;
                     }
                 }
                 var modelList = BaseInfoServiceProxy.GetInstance().GetQueryServiceProviderModeList(ref searchParam);

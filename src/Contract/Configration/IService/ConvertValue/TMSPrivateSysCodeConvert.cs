@@ -35,8 +35,8 @@ namespace SCM.Contract.Configration.IService.ConvertValue
             var key = loginuser.TTID + ":" + loginuser.UserID + ":TMSPrivateSysCodeConvert:PrivateSysCode:" + param;
             var retData = CallContext.LogicalGetData(key) as Dictionary<string, string>;
             retData = retData ?? new Dictionary<string, string>();
-            string afterParam = param;
-            // Only the part before the first "|" is the code type; afterParam keeps the full
+            string fullParam = param;
+            // Only the part before the first "|" is the code type; fullParam keeps the full
             // string for the ChargeTypePSC check. "ChargeTypePSC|abc" queries code type
             // "ChargeTypePSC".
             if (param.Contains("|"))
@@ -47,7 +47,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
             {
                 // The entry is cleared before rebuilding, so a failed lookup below leaves no
                 // cached value and the next call in the request tries again.
-                CallContext.ClearLogicalDataByKey(key,out var old);
+                CallContext.ClearLogicalDataByKey(key,out _);
                 var data = ConfigCacheHelper.GetPrivateSysCodeByCache(param);
                 if (data == null || !data.Any())
                 {
@@ -69,15 +69,15 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                     var resList = data.Where(a => a.CodeType == param && a.IS_ACTIVE == "Y").ToList();
                     // The rule is checked only when a non-empty suffix follows the "|". When the
                     // rule returns "20", CodeID "10" is removed.
-                    if (afterParam.Contains("ChargeTypePSC") && afterParam.Contains("|") && afterParam.Split("|").LastOrDefault().IsNotNullOrEmpty())
+                    if (fullParam.Contains("ChargeTypePSC") && fullParam.Contains("|") && fullParam.Split("|").LastOrDefault().IsNotNullOrEmpty())
                     {
-                        string isAllowInsupp = BaseInfoServiceProxy.GetInstance().GetTMSSysRule(new GetSysRuleParam()
+                        string standardFeeRule = BaseInfoServiceProxy.GetInstance().GetTMSSysRule(new GetSysRuleParam()
                         {
                             DomainName = loginuser.DomainName,
                             IsValid = false,
                             RuleID = "手工附加费是否允许添加标准费"
                         });
-                        if (isAllowInsupp == "20")
+                        if (standardFeeRule == "20")
                         {
                             resList.RemoveAll(a => a.CodeID == "10");
                         }
@@ -103,7 +103,7 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                     // the first default that remains takes its place.
                     defaultDto = resList.FirstOrDefault(x=>x.IS_DEFAULT == "Y");
                     resList = resList.OrderBy(x => x.SORT_NO).ThenBy(y => y.CodeID).ToList();
-                    bool flag = true;
+                    bool codeConfirmed = true;
                     // When exactly one code remains, it is looked up again by all its key fields.
                     // If that finds nothing, the result stays empty and nothing is cached.
                     if (resList != null && resList.Count == 1)
@@ -119,10 +119,10 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                         var list = BaseInfoServiceProxy.GetInstance().GetQueryPrivateSysCodeList(ref searchParameters);
                         if (list == null || !list.Any())
                         {
-                            flag = false;
+                            codeConfirmed = false;
                         }
                     }
-                    if (flag && resList != null && resList.Any())
+                    if (codeConfirmed && resList != null && resList.Any())
                     {
                         try
                         {
@@ -144,12 +144,12 @@ namespace SCM.Contract.Configration.IService.ConvertValue
                             // On a duplicate CodeID, the first row in SORT_NO, CodeID order wins.
                             if(!retData.ContainsKey(item.CodeID))
                             {
-                                var muti = item.RESOURCE_KEY.R();
+                                var resourceText = item.RESOURCE_KEY.R();
                                 // The resource translation is used only when it differs from the
                                 // key. Otherwise the translated CodeName is shown.
-                                if (!string.IsNullOrEmpty(item.RESOURCE_KEY) && muti != item.RESOURCE_KEY)
+                                if (!string.IsNullOrEmpty(item.RESOURCE_KEY) && resourceText != item.RESOURCE_KEY)
                                 {
-                                    retData.Add(item.CodeID, muti);
+                                    retData.Add(item.CodeID, resourceText);
                                 }
                                 else
                                 {

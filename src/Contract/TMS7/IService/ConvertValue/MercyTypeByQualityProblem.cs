@@ -16,8 +16,7 @@ namespace SCM.Contract.TMS7.IService.ConvertValue
         /// <returns></returns>
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            // Reads the shared "MercyTypeSC" code dictionary. The result can be null, in which
-            // case null is passed straight back to the caller.
+            // Reads the shared "MercyTypeSC" code dictionary.
             var baseList = new PublicSysCodeConvert().GetConvertDictionary("MercyTypeSC");
             if (baseList != null)
             {
