@@ -35,8 +35,7 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CustomerQueryDTO.IsBU), Method = QueryMethod.EqualTo, Value = "Y" });
             // If the proxy returns a list of some type other than List<T>, the "as" cast gives
             // null rather than throwing.
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetQueryCustomerModeList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetQueryCustomerModeList(ref searchParam) as List<T>;
         }
     }
 }

@@ -27,8 +27,7 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(DepartmentQueryDTO.DEPARTMENT_GID), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(DepartmentQueryDTO.IS_ACTIVE), Method = QueryMethod.EqualTo, Value = "Y" });
             // When T does not match the returned list type, the "as" cast yields null.
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetDepartmentQueryDTOList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetDepartmentQueryDTOList(ref searchParam) as List<T>;
         }
     }
 }

@@ -28,10 +28,9 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(BusinessUnitQueryDTO.BUSINESS_UNIT_ID), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(BusinessUnitQueryDTO.BUSINESS_UNIT_GID), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(BusinessUnitQueryDTO.IS_ACTIVE), Method = QueryMethod.EqualTo, Value = "Y" });
-            // This requires a logged-in user context, because the TTID is read from it. Unlike the
-            // other validators, searchParam is passed by value here, not by ref.
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetQueryBusinessUnitList(UserContext.GetLoginUser().TTID, searchParam) as List<T>;
-            return dtoList;
+            // This requires a logged-in user context, because the TTID is read from it.
+            // searchParam is passed by value here, not by ref.
+            return BaseInfoServiceProxy.GetInstance().GetQueryBusinessUnitList(UserContext.GetLoginUser().TTID, searchParam) as List<T>;
         }
     }
 }

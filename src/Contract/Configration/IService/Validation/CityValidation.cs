@@ -27,8 +27,7 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CityQueryModel.CityCode), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CityQueryModel.IS_ACTIVE), Method = QueryMethod.EqualTo, Value = "Y" });
             // The cast gives null when T is not the list type that the proxy returns.
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref searchParam) as List<T>;
         }
     }
 }

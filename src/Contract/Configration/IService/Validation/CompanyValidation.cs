@@ -27,8 +27,7 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CompanyQueryDTO.COMPANY_GID), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CompanyQueryDTO.IS_ACTIVE), Method = QueryMethod.EqualTo, Value = "Y" });
             // The "as" cast returns null when T does not match the proxy's result type.
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetCompanyQueryDTOList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetCompanyQueryDTOList(ref searchParam) as List<T>;
         }
     }
 }

@@ -27,8 +27,7 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CostCenterQueryDTO.COST_CENTER_GID), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CostCenterQueryDTO.IS_ACTIVE), Method = QueryMethod.EqualTo, Value = "Y" });
             // The "as" cast yields null for a mismatched T.
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetCostCenterQueryDTOList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetCostCenterQueryDTOList(ref searchParam) as List<T>;
         }
     }
 }

@@ -25,8 +25,7 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CountryQueryDTO.CHAR3_CODE), Method = QueryMethod.EqualTo, Value = id });
             // The ENABLE flag must be "Y" for a country to match. Both conditions are ANDed.
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CountryQueryDTO.ENABLE), Method = QueryMethod.EqualTo, Value = "Y" });
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetCacheQueryCountryList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetCacheQueryCountryList(ref searchParam) as List<T>;
         }
     }
 }

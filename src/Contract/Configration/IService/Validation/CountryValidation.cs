@@ -26,8 +26,7 @@ namespace SCM.Contract.Configration.IService.Validation
             // OR group.
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CountryInfoQueryDTO.CountryCode3ID), Method = QueryMethod.EqualTo, Value = id });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CountryInfoQueryDTO.IS_ACTIVE), Method = QueryMethod.EqualTo, Value = "Y" });
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetCacheQueryCountryInfoList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetCacheQueryCountryInfoList(ref searchParam) as List<T>;
         }
     }
 }

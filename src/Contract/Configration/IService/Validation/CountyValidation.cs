@@ -28,8 +28,7 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CountyQueryDTO.CountyCode), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CountyQueryDTO.IS_ACTIVE), Method = QueryMethod.EqualTo, Value = "Y" });
             // The cast returns null when T is not the proxy's list type.
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetCacheQueryCountyList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetCacheQueryCountyList(ref searchParam) as List<T>;
         }
     }
 }

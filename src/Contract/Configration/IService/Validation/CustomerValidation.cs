@@ -27,8 +27,7 @@ namespace SCM.Contract.Configration.IService.Validation
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CustomerQueryDTO.CustomerID), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CustomerQueryDTO.CustomerGID), Method = QueryMethod.EqualTo, Value = id, OrGroup = "key", });
             searchParam.QueryModel.Items.Add(new ConditionItem() { Field = nameof(CustomerQueryDTO.IS_ACTIVE), Method = QueryMethod.EqualTo, Value = "Y" });
-            var dtoList = BaseInfoServiceProxy.GetInstance().GetQueryCustomerModeList(ref searchParam) as List<T>;
-            return dtoList;
+            return BaseInfoServiceProxy.GetInstance().GetQueryCustomerModeList(ref searchParam) as List<T>;
         }
     }
 }

@@ -24,8 +24,8 @@ namespace SCM.Contract.Configration.IService.Validation
         public override List<T> GetModelByID<T>(string id)
         {
             //以逗号分隔检验
-            var idList = (id ?? "").Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries).Distinct().ToList<string>();
-            // This page size of 9999 is smaller than the 99999 used by the other validators.
+            var idList = (id ?? "").Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
+            // This page size of 9999 is smaller than the 99999 used by most validators.
             // Matches beyond it are not returned.
             var searchParam = new SearchParameters()
             {
@@ -45,7 +45,7 @@ namespace SCM.Contract.Configration.IService.Validation
             };
             // The same split is applied as in GetModelByID, so that each requested code can be
             // checked against the rows found.
-            var paramIdList = (param?.IdValue ?? "").Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries).Distinct().ToList<string>();
+            var paramIdList = (param?.IdValue ?? "").Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
 
             // This is called with T set to CountryQueryDTO. If the proxy returns another list
             // type, the cast yields null and the Select below throws.

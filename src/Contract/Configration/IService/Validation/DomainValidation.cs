@@ -89,14 +89,14 @@ namespace SCM.Contract.Configration.IService.Validation
             var domainNameList = dtoList.Select(w => w.DomainName).ToList();
             // Every requested domain must be found; the message lists each one that is not, e.g.
             // "A,X" with only A stored gives X.
-            var nullDomainList = domainList.FindAll(w => !domainNameList.Contains(w));
-            if (nullDomainList.Any())
+            var unknownDomainList = domainList.FindAll(w => !domainNameList.Contains(w));
+            if (unknownDomainList.Any())
             {
                 result = new ValidationResult<T>()
                 {
                     ErrorCode = ValidationResultErrorCode.NotMatch,
                     Success = false,
-                    ErrorMsg = $"{"域无效".R()}=>{nullDomainList.JoinStrings(",")}"
+                    ErrorMsg = $"{"域无效".R()}=>{unknownDomainList.JoinStrings(",")}"
                 };
             }
 

@@ -41,7 +41,7 @@ namespace SCM.Contract.Configration.IService.Validation
                 IdValue = param.IdValue
             };
             // Takes a comma list of code IDs; empty entries and repeats are dropped.
-            var divisionList = (param.IdValue ?? "").Split(',', System.StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
+            var codeIdList = (param.IdValue ?? "").Split(',', System.StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
 
             var searchParameters = new SearchParameters()
             {
@@ -63,7 +63,7 @@ namespace SCM.Contract.Configration.IService.Validation
             {
                 Field = "CodeID",
                 Method = QueryMethod.In,
-                Value = divisionList,
+                Value = codeIdList,
             });
             searchParameters.QueryModel.Items.Add(new ConditionItem()
             {
@@ -76,7 +76,7 @@ namespace SCM.Contract.Configration.IService.Validation
             #region 数据检验
             // Fails unless every listed code matches; with "A,B" a match on A alone fails too, and
             // ErrorCode is left at its default.
-            if (!dtoList.Any() || divisionList.Any(w => !dtoList.Any(d => d.CodeID == w)))
+            if (!dtoList.Any() || codeIdList.Any(w => !dtoList.Any(d => d.CodeID == w)))
             {
                 result.Success = false;
                 result.ErrorMsg = "字典值不存在或未启用".R() + "=>" + "类型名称".R() + ":" + param?.CodeType + "," + "类型代码".R() + ":" + param?.IdValue;
@@ -84,7 +84,7 @@ namespace SCM.Contract.Configration.IService.Validation
             }
             #endregion 数据检验
             // The full match list is returned, and ResultDto is its first entry.
-            result.ResultDtoList = dtoList as System.Collections.Generic.List<T>;
+            result.ResultDtoList = dtoList as List<T>;
             result.ResultDto = result.ResultDtoList.FirstOrDefault();
             return result;
         }

@@ -24,7 +24,7 @@ namespace SCM.Contract.Configration.IService.Validation
         {
             // Null becomes empty; empty entries and duplicates are dropped, so "A,,A" gives just
             // ["A"].
-            List<string> serviceProviders = (id ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
+            List<string> groupCodes = (id ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
             SearchParameters searchParameters = new SearchParameters
             {
                 PageInfo = new PageInfo
@@ -45,10 +45,9 @@ namespace SCM.Contract.Configration.IService.Validation
             {
                 Field = "CodeID",
                 Method = QueryMethod.In,
-                Value = serviceProviders
+                Value = groupCodes
             });
-            var items = BaseInfoServiceProxy.GetInstance().GetQueryPrivateSysCodeList(ref searchParameters) as List<T>;
-            return items;
+            return BaseInfoServiceProxy.GetInstance().GetQueryPrivateSysCodeList(ref searchParameters) as List<T>;
         }
 
         /// <summary>
@@ -69,30 +68,30 @@ namespace SCM.Contract.Configration.IService.Validation
                 };
             }
             // Starts as success and stays so unless some requested code is not found.
-            var vr = new ValidationResult<T>
+            var result = new ValidationResult<T>
             {
                 Success = true,
                 IdValue = param.IdValue
             };
             // Split the same way as in GetModelByID, so both sides compare the same set of codes.
-            var serviceProviders = (param?.IdValue ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
+            var groupCodes = (param?.IdValue ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
             var searchRes = GetModelByID<PrivateSysCodeQueryDTO>(param?.IdValue);
             List<string> serviceProviderGroupIdList = searchRes.Select(w => w.CodeID).ToList();
             // Codes not returned by the lookup are the invalid ones; for input "A,B" where only A
             // exists, the result is ["B"].
-            var serviceProviderItems = serviceProviders.FindAll(w => !serviceProviderGroupIdList.Contains(w));
-            vr.ResultDtoList = searchRes as List<T>;
-            vr.ResultDto = vr.ResultDtoList?.Any() == true ? vr.ResultDtoList.FirstOrDefault() : default(T);
-            if (serviceProviderItems.Any())
+            var unknownGroupCodes = groupCodes.FindAll(w => !serviceProviderGroupIdList.Contains(w));
+            result.ResultDtoList = searchRes as List<T>;
+            result.ResultDto = result.ResultDtoList?.Any() == true ? result.ResultDtoList.FirstOrDefault() : default(T);
+            if (unknownGroupCodes.Any())
             {
-                vr = new ValidationResult<T>
+                result = new ValidationResult<T>
                 {
                     ErrorCode = ValidationResultErrorCode.param_error,
                     Success = false,
-                    ErrorMsg = $"{C.R("承运商组无效")}=>{serviceProviderItems.JoinStrings(",")}"
+                    ErrorMsg = $"{C.R("承运商组无效")}=>{unknownGroupCodes.JoinStrings(",")}"
                 };
             }
-            return vr;
+            return result;
         }
     }
 }

@@ -23,11 +23,9 @@ namespace SCM.Contract.Configration.IService.Validation
             // affect which checker a key resolves to.
             containerBuilder.RegisterType<LocationValidation>().Keyed<IOpenApiValidation>(ValidationType.Location);
             containerBuilder.RegisterType<ServiceProviderValidation>().Keyed<IOpenApiValidation>(ValidationType.ServiceProvider);            
-            // Common.Util.Validation.ValidationType names the same enum that the using directive
-            // already brings in.
-            containerBuilder.RegisterType<CustomerValidation>().Keyed<IOpenApiValidation>(Common.Util.Validation.ValidationType.Customer);
+            containerBuilder.RegisterType<CustomerValidation>().Keyed<IOpenApiValidation>(ValidationType.Customer);
             containerBuilder.RegisterType<VendorValidation>().Keyed<IOpenApiValidation>(ValidationType.Vendor);
-            containerBuilder.RegisterType<TransportModeValidation>().Keyed<IOpenApiValidation>(Common.Util.Validation.ValidationType.TransportMode);
+            containerBuilder.RegisterType<TransportModeValidation>().Keyed<IOpenApiValidation>(ValidationType.TransportMode);
             containerBuilder.RegisterType<ItemValidation>().Keyed<IOpenApiValidation>(ValidationType.Item);
             containerBuilder.RegisterType<PackageValidation>().Keyed<IOpenApiValidation>(ValidationType.Package);
             containerBuilder.RegisterType<ProductTypeValidation>().Keyed<IOpenApiValidation>(ValidationType.ProductType);           

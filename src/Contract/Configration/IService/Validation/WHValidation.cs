@@ -58,14 +58,13 @@ namespace SCM.Contract.Configration.IService.Validation
                 SetWhconfigsCache(list);
             }
             //filter data
-            return list.AsQueryable<WHConfigQueryDTO>().Where(param.QueryModel, "").ToList<WHConfigQueryDTO>();
+            return list.AsQueryable().Where(param.QueryModel, "").ToList();
         }
 
         private String GetWhconfigsCacheKey()
         {
             // The tenant id prefixes the key, so tenants never share a cached list.
-            string key = UserContext.GetLoginUser().TTID + "_" + "WHConfigQueryDTOList";
-            return key;
+            return UserContext.GetLoginUser().TTID + "_" + "WHConfigQueryDTOList";
         }
 
         private List<WHConfigQueryDTO> GetWhconfigsByCache()

@@ -60,8 +60,8 @@ namespace SCM.Contract.Configration.IService.Validation.Extensions
         #endregion
         #region customer
         /// <summary>
-        /// Builds the same CustomerValidationParam as CustomerCheck with the same two values, so
-        /// both methods return the same result for the same input.
+        /// Builds the same CustomerValidationParam as CustomerCheck with the same two values; the
+        /// checker it is called on decides which customers match.
         /// </summary>
         public static ValidationResult<CustomerQueryDTO> BuCustomerCheck(this IOpenApiValidation source,
             string idValue, string domainValue, Action<CustomerQueryDTO> setValueAction = null)
@@ -141,7 +141,6 @@ namespace SCM.Contract.Configration.IService.Validation.Extensions
         public static ValidationResult<FactoryQueryDTO> FactoryCheck(this IOpenApiValidation source,
           string idValue, string domainValue, Action<FactoryQueryDTO> setValueAction = null)
         {
-            // Uses FacoryValidationParam as it is named.
             return source.DefaultValidate<FactoryQueryDTO>(new FacoryValidationParam()
             { IdValue = idValue, DomainValue = domainValue }, setValueAction);
         }

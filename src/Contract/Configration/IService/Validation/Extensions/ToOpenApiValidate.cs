@@ -52,11 +52,10 @@ namespace SCM.Contract.Configration.IService.Validation.Extensions
                 // GetValue throws. With no DomainField the domain starts empty, so the auto-fill
                 // below can still apply.
                 var domain = string.IsNullOrEmpty(customAttribute.DomainField) ? "" : type.GetProperty(customAttribute.DomainField).GetValue(param) as string;
-                var domainIsNullorEmpt = domain.IsNullOrEmpty();
                 var needAutoFill = param.NeedAutoFillDomain();
                 // The login user's domain is written back onto the request as well as used for
                 // this lookup, so properties checked later see it through their DomainField.
-                if (domainIsNullorEmpt && needAutoFill)
+                if (domain.IsNullOrEmpty() && needAutoFill)
                 {
                     var domainName = Context.GetCurrentWorkContxt<IWorkContext>().GetLoginUser().DomainName;
                     param.SetDomainValue(domainName);
@@ -107,86 +106,86 @@ namespace SCM.Contract.Configration.IService.Validation.Extensions
         /// <summary>
         /// 拿到验证器后 具体验证执行
         /// </summary>
-        /// <param name="nowValidType"></param>
-        /// <param name="_validationFactory"></param>
+        /// <param name="validType"></param>
+        /// <param name="validatorFactory"></param>
         /// <param name="idValue"></param>
         /// <param name="domainValue"></param>
         /// <returns></returns>
-        private static dynamic ValidAction(ValidationType nowValidType, ValidatorFactory _validationFactory, string idValue, string domainValue)
+        private static dynamic ValidAction(ValidationType validType, ValidatorFactory validatorFactory, string idValue, string domainValue)
         {
             // Each validation type picks its own validator from the factory. Several types share
             // one check method: OrderTypeCheck, TransTypeCheck and PalletTypeCheck all call
             // ProductTypeCheck, and the Pick, Putaway, Allocate and Replenish zone types all call
             // ZoneCheck. Any difference between them rests on the validator the factory returns
             // for that type.
-            switch (nowValidType)
+            switch (validType)
             {
                 case ValidationType.ServiceProviderCheck:
-                    return _validationFactory.GetValidator(ValidationType.ServiceProviderCheck).ServiceProviderCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.ServiceProviderCheck).ServiceProviderCheck(idValue, domainValue);
                 case ValidationType.TransportModeCheck:
-                    return _validationFactory.GetValidator(ValidationType.TransportModeCheck).TransportModeCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.TransportModeCheck).TransportModeCheck(idValue, domainValue);
                 case ValidationType.LocationCheck:
-                    return _validationFactory.GetValidator(ValidationType.LocationCheck).LocationCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.LocationCheck).LocationCheck(idValue, domainValue);
                 case ValidationType.CustomerCheck:
-                    return _validationFactory.GetValidator(ValidationType.CustomerCheck).CustomerCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.CustomerCheck).CustomerCheck(idValue, domainValue);
                 case ValidationType.VendorCheck:
-                    return _validationFactory.GetValidator(ValidationType.VendorCheck).VendorCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.VendorCheck).VendorCheck(idValue, domainValue);
                 case ValidationType.ItemCheck:
-                    return _validationFactory.GetValidator(ValidationType.ItemCheck).ItemCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.ItemCheck).ItemCheck(idValue, domainValue);
                 case ValidationType.PackageCheck:
-                    return _validationFactory.GetValidator(ValidationType.PackageCheck).PackageCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.PackageCheck).PackageCheck(idValue, domainValue);
                 case ValidationType.OrderTypeCheck:
-                    return _validationFactory.GetValidator(ValidationType.OrderTypeCheck).ProductTypeCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.OrderTypeCheck).ProductTypeCheck(idValue, domainValue);
                 case ValidationType.TransTypeCheck:
-                    return _validationFactory.GetValidator(ValidationType.TransTypeCheck).ProductTypeCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.TransTypeCheck).ProductTypeCheck(idValue, domainValue);
                 case ValidationType.PalletTypeCheck:
-                    return _validationFactory.GetValidator(ValidationType.PalletTypeCheck).ProductTypeCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.PalletTypeCheck).ProductTypeCheck(idValue, domainValue);
                 case ValidationType.CompanyCheck:
-                    return _validationFactory.GetValidator(ValidationType.CompanyCheck).CompanyCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.CompanyCheck).CompanyCheck(idValue, domainValue);
                 case ValidationType.FactoryCheck:
-                    return _validationFactory.GetValidator(ValidationType.FactoryCheck).FactoryCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.FactoryCheck).FactoryCheck(idValue, domainValue);
                 case ValidationType.InventoryLocationCheck:
-                    return _validationFactory.GetValidator(ValidationType.InventoryLocationCheck).InventoryLocationCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.InventoryLocationCheck).InventoryLocationCheck(idValue, domainValue);
                 case ValidationType.CostCenterCheck:
-                    return _validationFactory.GetValidator(ValidationType.CostCenterCheck).CostCenterCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.CostCenterCheck).CostCenterCheck(idValue, domainValue);
                 case ValidationType.ProjectCheck:
-                    return _validationFactory.GetValidator(ValidationType.ProjectCheck).ProjectCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.ProjectCheck).ProjectCheck(idValue, domainValue);
                 case ValidationType.BusinessOrgCheck:
-                    return _validationFactory.GetValidator(ValidationType.BusinessOrgCheck).BusinessOrgCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.BusinessOrgCheck).BusinessOrgCheck(idValue, domainValue);
                 case ValidationType.BusinessDeptCheck:
-                    return _validationFactory.GetValidator(ValidationType.BusinessDeptCheck).BusinessDeptCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.BusinessDeptCheck).BusinessDeptCheck(idValue, domainValue);
                 case ValidationType.WHCheck:
-                    return _validationFactory.GetValidator(ValidationType.WHCheck).WHCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.WHCheck).WHCheck(idValue, domainValue);
                 case ValidationType.LotTemplateCheck:
-                    return _validationFactory.GetValidator(ValidationType.LotTemplateCheck).LotTemplateCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.LotTemplateCheck).LotTemplateCheck(idValue, domainValue);
                 case ValidationType.OwnerCheck:
-                    return _validationFactory.GetValidator(ValidationType.OwnerCheck).OwnerCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.OwnerCheck).OwnerCheck(idValue, domainValue);
                 // The country check takes only the code; the domain, even when auto-filled, is not
                 // passed on.
                 case ValidationType.CountryCheck:
-                    return _validationFactory.GetValidator(ValidationType.CountryCheck).CountryCheck(idValue);
+                    return validatorFactory.GetValidator(ValidationType.CountryCheck).CountryCheck(idValue);
                 case ValidationType.ZoneCheck:
-                    return _validationFactory.GetValidator(ValidationType.ZoneCheck).ZoneCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.ZoneCheck).ZoneCheck(idValue, domainValue);
                 case ValidationType.PickZoneCheck:
-                    return _validationFactory.GetValidator(ValidationType.PickZoneCheck).ZoneCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.PickZoneCheck).ZoneCheck(idValue, domainValue);
                 case ValidationType.PutawayZoneCheck:
-                    return _validationFactory.GetValidator(ValidationType.PutawayZoneCheck).ZoneCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.PutawayZoneCheck).ZoneCheck(idValue, domainValue);
                 case ValidationType.AllocateZoneCheck:
-                    return _validationFactory.GetValidator(ValidationType.AllocateZoneCheck).ZoneCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.AllocateZoneCheck).ZoneCheck(idValue, domainValue);
                 case ValidationType.ReplenishZoneCheck:
-                    return _validationFactory.GetValidator(ValidationType.ReplenishZoneCheck).ZoneCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.ReplenishZoneCheck).ZoneCheck(idValue, domainValue);
                 case ValidationType.ProvinceCheck:
-                    return _validationFactory.GetValidator(ValidationType.ProvinceCheck).ProvinceCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.ProvinceCheck).ProvinceCheck(idValue, domainValue);
                 case ValidationType.CityCheck:
-                    return _validationFactory.GetValidator(ValidationType.CityCheck).CityCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.CityCheck).CityCheck(idValue, domainValue);
                 case ValidationType.CountyCheck:
-                    return _validationFactory.GetValidator(ValidationType.CountyCheck).CountyCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.CountyCheck).CountyCheck(idValue, domainValue);
                 case ValidationType.StreetCheck:
-                    return _validationFactory.GetValidator(ValidationType.StreetCheck).StreetCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.StreetCheck).StreetCheck(idValue, domainValue);
                 case ValidationType.BuCustomerCheck:
-                    return _validationFactory.GetValidator(ValidationType.BuCustomerCheck).BuCustomerCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.BuCustomerCheck).BuCustomerCheck(idValue, domainValue);
                 case ValidationType.ServiceProviderGroupCheck:
-                    return _validationFactory.GetValidator(ValidationType.ServiceProviderGroupCheck).ServiceProviderGroupCheck(idValue, domainValue);
+                    return validatorFactory.GetValidator(ValidationType.ServiceProviderGroupCheck).ServiceProviderGroupCheck(idValue, domainValue);
                 // A ValidationType with no case here throws, which ends the whole validation
                 // rather than producing a field error. A new enum value needs a case added.
                 default:
