@@ -28,8 +28,8 @@ namespace SCM.Contract.Configration.IService.Features
             queryPara.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem("IS_ACTIVE", global::Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal, "Y"));
             // The query parameters go by ref, so the proxy may change them, for example to fill in
             // paging totals.
-            var listEx = BaseInfoServiceProxy.GetInstance().GetQueryPrivateSysCodeList(ref queryPara);
-            return listEx.Select((PrivateSysCodeQueryDTO x) => new SysCodeDetail()
+            var privateCodes = BaseInfoServiceProxy.GetInstance().GetQueryPrivateSysCodeList(ref queryPara);
+            return privateCodes.Select(x => new SysCodeDetail()
             {
                 CodeType = x.CodeType,
                 CodeId = x.CodeID,
@@ -48,8 +48,8 @@ namespace SCM.Contract.Configration.IService.Features
             queryPara.PageInfo.SortDirection = "ASC";
             queryPara.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem("CodeType", global::Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal, codeType));
             queryPara.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem("IS_ACTIVE", global::Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal, "Y"));
-            var listEx = BaseInfoServiceProxy.GetInstance().GetQueryPublicSysCodeList(ref queryPara);
-            return listEx.Select((PublicSysCodeQueryDTO x) => new SysCodeDetail()
+            var publicCodes = BaseInfoServiceProxy.GetInstance().GetQueryPublicSysCodeList(ref queryPara);
+            return publicCodes.Select(x => new SysCodeDetail()
             {
                 CodeType = x.CodeType,
                 CodeId = x.CodeID,

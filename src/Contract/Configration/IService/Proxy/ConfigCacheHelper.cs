@@ -29,11 +29,10 @@ namespace SCM.Contract.Configration.IService.Proxy
             // A cache hit holds rows for every tenant, so it is narrowed to PUBLIC rows plus the
             // current tenant's rows and sorted by CodeID. A service result is returned as it
             // comes.
-            var data = GetProxyData<PrivateSysCodeQueryDTO>("privatesyscode", param, BaseInfoServiceProxy.GetInstance().GetPrivateSysCodeByCache, (key, ttid, items) =>
+            return GetProxyData<PrivateSysCodeQueryDTO>("privatesyscode", param, BaseInfoServiceProxy.GetInstance().GetPrivateSysCodeByCache, (key, ttid, items) =>
             {
                 return items.Where(a => a.TTID == "PUBLIC" || a.TTID == ttid).OrderBy(a => a.CodeID).ToList();
             });
-            return data;
         }
         /// <summary>
         /// Empty group key; no filter is passed, so a cache hit is returned unfiltered across
@@ -41,11 +40,10 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// </summary>
         public static List<PrivateSysCodeQueryDTO> GetAllPrivateSysCodeByCache()
         {
-            var data = GetProxyData<PrivateSysCodeQueryDTO>("privatesyscode", "", (key, ttid) =>
+            return GetProxyData<PrivateSysCodeQueryDTO>("privatesyscode", "", (key, ttid) =>
             {
                 return BaseInfoServiceProxy.GetInstance().GetAllPrivateSysCodeByCache();
             });
-            return data;
         }
         /// <summary>
         /// The type is the cache group key; a cache hit is returned as stored, with no tenant
@@ -53,11 +51,10 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// </summary>
         public static List<StatusValueDTO> GetStatusValuesByType(string param)
         {
-            var data = GetProxyData<StatusValueDTO>("status_value", param, (key, ttid) =>
+            return GetProxyData<StatusValueDTO>("status_value", param, (key, ttid) =>
             {
                 return BaseInfoServiceProxy.GetInstance().GetStatusValuesByType(key, ttid);
             });
-            return data;
         }
         /// <summary>
         /// 获取省份信息
@@ -67,7 +64,7 @@ namespace SCM.Contract.Configration.IService.Proxy
         {
             // Paging is switched off and the page size set very high, so the whole list comes back
             // in one call. The same setup is used for every full-list method below.
-            var _serchParameters = new SearchParameters()
+            var searchParameters = new SearchParameters()
             {
                 PageInfo = new PageInfo
                 {
@@ -76,8 +73,7 @@ namespace SCM.Contract.Configration.IService.Proxy
                     IsPaging = false
                 }
             };
-            var data = BaseInfoServiceProxy.GetInstance().GetCacheQueryProvinceList(ref _serchParameters);
-            return data;
+            return BaseInfoServiceProxy.GetInstance().GetCacheQueryProvinceList(ref searchParameters);
         }
 
         /// <summary>
@@ -86,7 +82,7 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// <returns></returns>
         public static List<CityInfoQueryDTO> GetAllCityByCache()
         {
-            var _serchParameters = new SearchParameters()
+            var searchParameters = new SearchParameters()
             {
                 PageInfo = new PageInfo
                 {
@@ -95,8 +91,7 @@ namespace SCM.Contract.Configration.IService.Proxy
                     IsPaging = false
                 }
             };
-            var data = BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref _serchParameters);
-            return data;
+            return BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref searchParameters);
         }
         /// <summary>
         /// Not cached here. Filters on the code and on IS_ACTIVE = "Y", then matches the code again
@@ -104,20 +99,20 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// </summary>
         public static CityInfoQueryDTO GetCityCacheByCityCode(string cityCode)
         {
-            var _serchParameters = new SearchParameters();
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            var searchParameters = new SearchParameters();
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "CityCode",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = cityCode
             });
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "IS_ACTIVE",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = "Y"
             });
-            var list = BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref _serchParameters);
+            var list = BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref searchParameters);
             return list.FirstOrDefault(w => w.CityCode == cityCode);
         }
         /// <summary>
@@ -135,20 +130,20 @@ namespace SCM.Contract.Configration.IService.Proxy
             {
                 return cacheData;
             }
-            var _serchParameters = new SearchParameters();
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            var searchParameters = new SearchParameters();
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "CityID",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = cityID
             });
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "IS_ACTIVE",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = "Y"
             });
-            var list = BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref _serchParameters);
+            var list = BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref searchParameters);
             cache.Set(key, list, DateTime.Now.AddMinutes(minutes));
             return list;
         }
@@ -166,20 +161,20 @@ namespace SCM.Contract.Configration.IService.Proxy
             {
                 return cacheData;
             }
-            var _serchParameters = new SearchParameters();
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            var searchParameters = new SearchParameters();
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "CountryCode3ID",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = countryCodeID
             });
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "IS_ACTIVE",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = "Y"
             });
-            var list = BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref _serchParameters);
+            var list = BaseInfoServiceProxy.GetInstance().GetCacheQueryCityList(ref searchParameters);
             cache.Set(key, list, DateTime.Now.AddMinutes(minutes));
             return list;
         }
@@ -199,22 +194,22 @@ namespace SCM.Contract.Configration.IService.Proxy
             {
                 return cacheData;
             }
-            var _serchParameters = new SearchParameters();
+            var searchParameters = new SearchParameters();
             // Reads a small page; only the first row is used.
-            _serchParameters.PageInfo.PageSize = 5;
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            searchParameters.PageInfo.PageSize = 5;
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "EQUIPMENT_TYPE_ID",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = equipmentTypeId
             });
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "IS_ACTIVE",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = "Y"
             });
-            var list = DriverServiceProxy.GetInstance().GetEquipmentTypeByQueryList(ref _serchParameters);
+            var list = DriverServiceProxy.GetInstance().GetEquipmentTypeByQueryList(ref searchParameters);
             if (list == null || !list.Any())
             {
                 return null;
@@ -239,21 +234,21 @@ namespace SCM.Contract.Configration.IService.Proxy
             {
                 return cacheData;
             }
-            var _serchParameters = new SearchParameters();
-            _serchParameters.PageInfo.PageSize = 5;
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            var searchParameters = new SearchParameters();
+            searchParameters.PageInfo.PageSize = 5;
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "TransportModeID",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = tmId
             });
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "IS_ACTIVE",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
                 Value = "Y"
             });
-            var list = BaseInfoServiceProxy.GetInstance().GetQueryTransportModeModeList(ref _serchParameters);
+            var list = BaseInfoServiceProxy.GetInstance().GetQueryTransportModeModeList(ref searchParameters);
             if (list == null || !list.Any())
             {
                 return null;
@@ -278,16 +273,16 @@ namespace SCM.Contract.Configration.IService.Proxy
             {
                 return cacheData;
             }
-            var _serchParameters = new SearchParameters();
+            var searchParameters = new SearchParameters();
             // Page size 9999 limits how many matched modes come back in one call.
-            _serchParameters.PageInfo.PageSize = 9999;
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            searchParameters.PageInfo.PageSize = 9999;
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "TransportModeID",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.CustomerIn,
                 Value = tmIdList
             });
-            _serchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
+            searchParameters.QueryModel.Items.Add(new Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.ConditionItem
             {
                 Field = "IS_ACTIVE",
                 Method = Quantum.FrameWorkCore.EFEx.DynamicSearch.Model.QueryMethod.Equal,
@@ -295,7 +290,7 @@ namespace SCM.Contract.Configration.IService.Proxy
             });
             // The result is stored even when empty, but an empty list never counts as a hit on the
             // next read.
-            var list = BaseInfoServiceProxy.GetInstance().GetQueryTransportModeModeList(ref _serchParameters);
+            var list = BaseInfoServiceProxy.GetInstance().GetQueryTransportModeModeList(ref searchParameters);
             cache.Set(key, list, DateTime.Now.AddMinutes(minutes));
             return list;
         }
@@ -350,7 +345,7 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// <returns></returns>
         public static List<CountyInfoQueryDTO> GetAllCountyByCache()
         {
-            var _serchParameters = new SearchParameters()
+            var searchParameters = new SearchParameters()
             {
                 PageInfo = new PageInfo
                 {
@@ -359,8 +354,7 @@ namespace SCM.Contract.Configration.IService.Proxy
                     IsPaging = false
                 }
             };
-            var data = BaseInfoServiceProxy.GetInstance().GetCacheQueryCountyList(ref _serchParameters);
-            return data;
+            return BaseInfoServiceProxy.GetInstance().GetCacheQueryCountyList(ref searchParameters);
         }
         /// <summary>
         /// 获取所有Owner客户信息
@@ -368,7 +362,7 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// <returns></returns>
         public static List<OwnerQueryDTO> GetAllOwnerByCache()
         {
-            var _serchParameters = new SearchParameters()
+            var searchParameters = new SearchParameters()
             {
                 PageInfo = new PageInfo
                 {
@@ -377,12 +371,11 @@ namespace SCM.Contract.Configration.IService.Proxy
                     IsPaging = false
                 }
             };
-            var data = BaseInfoServiceProxy.GetInstance().GetQueryOwnerModeList(ref _serchParameters);
-            return data;
+            return BaseInfoServiceProxy.GetInstance().GetQueryOwnerModeList(ref searchParameters);
         }
         public static List<CountryInfoQueryDTO> GetAllCountryInfoByCache()
         {
-            var _serchParameters = new SearchParameters()
+            var searchParameters = new SearchParameters()
             {
                 PageInfo = new PageInfo
                 {
@@ -391,8 +384,7 @@ namespace SCM.Contract.Configration.IService.Proxy
                     IsPaging = false
                 }
             };
-            var data = BaseInfoServiceProxy.GetInstance().GetCacheQueryCountryInfoList(ref _serchParameters);
-            return data;
+            return BaseInfoServiceProxy.GetInstance().GetCacheQueryCountryInfoList(ref searchParameters);
         }
 
         /// <summary>
@@ -423,24 +415,24 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <param name="modelName"></param>
-        /// <param name="param"></param>
+        /// <param name="groupKey"></param>
         /// <param name="remoteProxy"></param>
         /// <param name="cahceOpertion"></param>
         /// <returns></returns>
-        private static List<T> GetProxyData<T>(string modelName, string param, Func<string, string, List<T>> remoteProxy, Func<string, string, List<T>, List<T>> cahceOpertion = null)
+        private static List<T> GetProxyData<T>(string modelName, string groupKey, Func<string, string, List<T>> remoteProxy, Func<string, string, List<T>, List<T>> cahceOpertion = null)
         {
-            var items = GetCacheByGroupByLoginUser<T>(modelName, param);
+            var items = GetCacheByGroupByLoginUser<T>(modelName, groupKey);
             var loginUser = UserContext.GetLoginUser();
             var ttid = loginUser?.TTID;
             if (items == null)
             {
-                items = remoteProxy(param, ttid);
+                items = remoteProxy(groupKey, ttid);
             }
             else
             {
                 if (cahceOpertion != null)
                 {
-                    items = cahceOpertion(param, ttid, items);
+                    items = cahceOpertion(groupKey, ttid, items);
                 }
             }
             return items;
@@ -453,8 +445,7 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// <returns></returns>
         private static List<T> GetCacheByGroupByLoginUser<T>(string modelName)
         {
-            var result = CommonHelper.GetAllCacheByLoginUser<T>(GetConfigCacheKeyByModel(modelName));
-            return result;
+            return CommonHelper.GetAllCacheByLoginUser<T>(GetConfigCacheKeyByModel(modelName));
         }
         /// <summary>
         /// 根据键，组键获取缓存的数据
@@ -465,8 +456,7 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// <returns></returns>
         private static List<T> GetCacheByGroupByLoginUser<T>(string modelName, string groupKey)
         {
-            var result = CommonHelper.GetCacheByGroupByLoginUser<T>(GetConfigCacheKeyByModel(modelName), groupKey);
-            return result;
+            return CommonHelper.GetCacheByGroupByLoginUser<T>(GetConfigCacheKeyByModel(modelName), groupKey);
         }
         /// <summary>
         /// The cache key is the assembly-qualified type name under the configuration Model
@@ -482,7 +472,7 @@ namespace SCM.Contract.Configration.IService.Proxy
         /// </summary>
         public static List<FactoryQueryDTO> GetFactoryQueryDTOList()
         {
-            var _serchParameters = new SearchParameters()
+            var searchParameters = new SearchParameters()
             {
                 PageInfo = new PageInfo
                 {
@@ -491,15 +481,14 @@ namespace SCM.Contract.Configration.IService.Proxy
                     IsPaging = false
                 }
             };
-            var data = BaseInfoServiceProxy.GetInstance().GetFactoryQueryDTOList(ref _serchParameters);
-            return data;
+            return BaseInfoServiceProxy.GetInstance().GetFactoryQueryDTOList(ref searchParameters);
         }
         /// <summary>
         /// Full warehouse list in one unpaged call, with no local caching.
         /// </summary>
         public static List<WareHouseQueryDTO> GetQueryWareHouseModeList()
         {
-            var _serchParameters = new SearchParameters()
+            var searchParameters = new SearchParameters()
             {
                 PageInfo = new PageInfo
                 {
@@ -508,8 +497,7 @@ namespace SCM.Contract.Configration.IService.Proxy
                     IsPaging = false
                 }
             };
-            var data = BaseInfoServiceProxy.GetInstance().GetQueryWareHouseModeList(ref _serchParameters);
-            return data;
+            return BaseInfoServiceProxy.GetInstance().GetQueryWareHouseModeList(ref searchParameters);
         }
         #endregion
     }

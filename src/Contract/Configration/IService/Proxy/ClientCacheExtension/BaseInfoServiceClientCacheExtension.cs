@@ -31,17 +31,17 @@ namespace SCM.Contract.Configration.IService.Proxy.ClientCacheExtension
         internal static T GetOrAdd<T>(string key, Func<T> func)
         {
             //获取缓存中键为key的值
-            var result = memoryCache.Get(key);
+            var cached = memoryCache.Get(key);
             //如果取出的值不为空 转换并返回
-            if (result is T temp)
-                return temp;
+            if (cached is T value)
+                return value;
             //根据键获取不到值则执行委托获取值
-            temp = func();
+            value = func();
             //如果数据没有作任何处理 直接赋值并返回
-            memoryCache.Set(key, temp, System.DateTime.Now.AddSeconds(120));
+            memoryCache.Set(key, value, System.DateTime.Now.AddSeconds(120));
             // A null result from func is not matched by the type test on the next read, so null
             // values are fetched again on every call rather than served from cache.
-            return temp;
+            return value;
         }
 
         #endregion

@@ -409,8 +409,8 @@ namespace SCM.Contract.Configration.IService.Proxy.Extension
             };
             parames.QueryModel.Items.Add(new ConditionItem { Field = "ServiceProviderGID", OrGroup = "1", Method = QueryMethod.In, Value = listKey.ToArray() });
             parames.QueryModel.Items.Add(new ConditionItem { Field = "ServiceProviderID", OrGroup = "1", Method = QueryMethod.In, Value = listKey.ToArray() });
-            // The active flag for service providers is filtered on "IsActive". Other entities in
-            // this class use "IS_ACTIVE".
+            // The active flag for service providers is filtered on "IsActive", as for items and
+            // locations; most other entities in this class use "IS_ACTIVE".
             parames.QueryModel.Items.Add(new ConditionItem { Field = "IsActive", Method = QueryMethod.Equal, Value = "Y" });
             return proxy.GetQueryServiceProviderModeList(ref parames);
         }
@@ -507,12 +507,9 @@ namespace SCM.Contract.Configration.IService.Proxy.Extension
             return proxy.GetQueryItemModeListNoDataInsulate(ref parames);
         }
 
-        /// <summary>
-        /// Despite the parameter name, the keys are matched against ItemGID.
-        /// </summary>
-        public static List<ItemQueryDTO> GetItemByGIDs(this IBaseInfoService proxy, List<string> itemIDs)
+        public static List<ItemQueryDTO> GetItemByGIDs(this IBaseInfoService proxy, List<string> itemGIDs)
         {
-            if (!itemIDs.TryAny())
+            if (!itemGIDs.TryAny())
             {
                 return new List<ItemQueryDTO>();
             }
@@ -524,7 +521,7 @@ namespace SCM.Contract.Configration.IService.Proxy.Extension
                     PageSize = 99999
                 }
             };
-            parames.QueryModel.Items.Add(new ConditionItem { Field = "ItemGID", Method = QueryMethod.In, Value = itemIDs.ToArray() });
+            parames.QueryModel.Items.Add(new ConditionItem { Field = "ItemGID", Method = QueryMethod.In, Value = itemGIDs.ToArray() });
             return proxy.GetQueryItemModeList(ref parames);
         }
 
@@ -532,11 +529,11 @@ namespace SCM.Contract.Configration.IService.Proxy.Extension
         /// 根据GID获取物料信息不需要模拟
         /// </summary>
         /// <param name="proxy"></param>
-        /// <param name="itemIDs"></param>
+        /// <param name="itemGIDs"></param>
         /// <returns></returns>
-        public static List<ItemQueryDTO> GetItemByGIDsNoDataInsulate(this IBaseInfoService proxy, List<string> itemIDs)
+        public static List<ItemQueryDTO> GetItemByGIDsNoDataInsulate(this IBaseInfoService proxy, List<string> itemGIDs)
         {
-            if (!itemIDs.TryAny())
+            if (!itemGIDs.TryAny())
             {
                 return new List<ItemQueryDTO>();
             }
@@ -548,7 +545,7 @@ namespace SCM.Contract.Configration.IService.Proxy.Extension
                     PageSize = 99999
                 }
             };
-            parames.QueryModel.Items.Add(new ConditionItem { Field = "ItemGID", Method = QueryMethod.In, Value = itemIDs.ToArray() });
+            parames.QueryModel.Items.Add(new ConditionItem { Field = "ItemGID", Method = QueryMethod.In, Value = itemGIDs.ToArray() });
             return proxy.GetQueryItemModeListNoDataInsulate(ref parames);
         }
 
@@ -827,9 +824,9 @@ namespace SCM.Contract.Configration.IService.Proxy.Extension
             // Identity-based owner filtering is applied here in the client. It reads the current
             // login user, which may be null.
             var user = Quantum.FrameWorkCore.UserSession.UserContext.GetLoginUser();
-            // Only users whose UserIdentity is "10" get the owner filter. For everyone else, items
-            // of any owner are returned.
-            if (user?.UserIdentity == "10")
+            // Only customer users get the owner filter. For everyone else, items of any owner are
+            // returned.
+            if (user?.UserIdentity == SCM.TMS7.DTO.Enum.UserIdentity.Customer)
             {
                 // These two items share the "owner" group. An item matches if it belongs to the
                 // user's customer or has a null OwnerGID, so shared items stay visible.
