@@ -11,6 +11,7 @@ using static SCM.Contract.Configration.IService.Proxy.ConfigCacheHelper;
 using SCM.Contract.Configration.IService.Proxy.ClientCacheExtension;
 using SCM.Contract.Configration.IService.Proxy.Extension;
 using SCM.Mobile.DTO.Query;
+using SCM.TMS7.DTO.Enum;
 
 namespace Backend.Tests
 {
@@ -31,13 +32,13 @@ namespace Backend.Tests
 
         private static List<string> L(params string[] ids) => ids.ToList();
 
-        private static string[] Pages => Enumerable.Range(1, 21).Select(i => i.ToString("D2")).ToArray();
+        private static string[] IdsPastOnePage => Enumerable.Range(1, 21).Select(i => i.ToString("D2")).ToArray();
 
         [Fact]
         public void ConfigCacheHelperFullListsReturnEveryRowUnpaged()
         {
             var host = new TestHost();
-            foreach (var n in Pages)
+            foreach (var n in IdsPastOnePage)
             {
                 var active = n == "01" ? "N" : "Y";
                 host.Add(new ProvinceInfoQueryDTO { ProvinceID = "P" + n, IS_ACTIVE = active });
@@ -49,13 +50,13 @@ namespace Backend.Tests
                 host.Add(new WareHouseQueryDTO { WAREHOUSE_ID = "W" + n, IS_ACTIVE = active });
             }
 
-            Assert.Equal(Pages.Select(n => "P" + n), GetAllProvinceByCache().Select(x => x.ProvinceID));
-            Assert.Equal(Pages.Select(n => "C" + n), GetAllCityByCache().Select(x => x.CityID));
-            Assert.Equal(Pages.Select(n => "X" + n), GetAllCountyByCache().Select(x => x.CountyID));
-            Assert.Equal(Pages.Select(n => "O" + n), GetAllOwnerByCache().Select(x => x.OwnerID));
-            Assert.Equal(Pages.Select(n => "N" + n), GetAllCountryInfoByCache().Select(x => x.CountryCode3ID));
-            Assert.Equal(Pages.Select(n => "F" + n), GetFactoryQueryDTOList().Select(x => x.FACTORY_ID));
-            Assert.Equal(Pages.Select(n => "W" + n), GetQueryWareHouseModeList().Select(x => x.WAREHOUSE_ID));
+            Assert.Equal(IdsPastOnePage.Select(n => "P" + n), GetAllProvinceByCache().Select(x => x.ProvinceID));
+            Assert.Equal(IdsPastOnePage.Select(n => "C" + n), GetAllCityByCache().Select(x => x.CityID));
+            Assert.Equal(IdsPastOnePage.Select(n => "X" + n), GetAllCountyByCache().Select(x => x.CountyID));
+            Assert.Equal(IdsPastOnePage.Select(n => "O" + n), GetAllOwnerByCache().Select(x => x.OwnerID));
+            Assert.Equal(IdsPastOnePage.Select(n => "N" + n), GetAllCountryInfoByCache().Select(x => x.CountryCode3ID));
+            Assert.Equal(IdsPastOnePage.Select(n => "F" + n), GetFactoryQueryDTOList().Select(x => x.FACTORY_ID));
+            Assert.Equal(IdsPastOnePage.Select(n => "W" + n), GetQueryWareHouseModeList().Select(x => x.WAREHOUSE_ID));
         }
 
         [Fact]
@@ -263,7 +264,7 @@ namespace Backend.Tests
             Assert.Equal(new[] { "K1" }, Ids(proxy.GetCustomerBuByGIDList("KG1", "K3")));
 
             // A customer user sees its own customer, except through the NoDataInsulate look-ups.
-            host.User.UserIdentity = "10";
+            host.User.UserIdentity = UserIdentity.Customer;
             host.User.CustomerGID = "KG2";
             Assert.Equal(new[] { "K2" }, Ids(proxy.GetCustomerByGIDList("K1", "K2")));
             Assert.Equal(new[] { "K1", "K2" }, Ids(proxy.GetCustomerByIDListNoDataInsulate(new[] { "K1", "K2", "K3" })));
@@ -313,7 +314,7 @@ namespace Backend.Tests
             // Only IsActive "N" is dropped; a customer user also gets the items without an owner.
             var all = new[] { "I1", "I2", "I3", "I4", "I5" };
             Assert.Equal(new[] { "I1", "I2", "I3" }, Ids(proxy.GetItemModeList(all)));
-            host.User.UserIdentity = "10";
+            host.User.UserIdentity = UserIdentity.Customer;
             host.User.CustomerGID = "OWN";
             Assert.Equal(new[] { "I1", "I3" }, Ids(proxy.GetItemModeList(all)));
         }

@@ -7,6 +7,7 @@ using SCM.Configration.DTO.Model;
 using SCM.Configration.DTO.Query;
 using SCM.Contract.ConvertValue.Configration;
 using SCM.Contract.ConvertValue.RoleManage;
+using SCM.TMS7.DTO.Enum;
 
 namespace Backend.Tests
 {
@@ -16,7 +17,7 @@ namespace Backend.Tests
     /// </summary>
     public class ConverterTests
     {
-        private const string Other = "T-other";
+        private const string OtherTtid = "T-other";
 
         [Fact]
         public void PrivateCodesKeepActiveTenantRowsOfTheUsersDomainsWithTheDefault()
@@ -25,7 +26,7 @@ namespace Backend.Tests
             host.Add(
                 Psc("AddressType", "Home", host.Ttid, 3), Psc("AddressType", "Office", "PUBLIC", 1),
                 Psc("AddressType", "Depot", host.Ttid, 2, isDefault: "Y"), Psc("AddressType", "Airport", "PUBLIC", 0),
-                Psc("AddressType", "Shop", Other, 0), Psc("AddressType", "Old", host.Ttid, 0, active: "N"),
+                Psc("AddressType", "Shop", OtherTtid, 0), Psc("AddressType", "Old", host.Ttid, 0, active: "N"),
                 Psc("AddressType", "Far", host.Ttid, 5, "D2"), Psc("AddressType", "Near", host.Ttid, 4, "D1"));
             var charges = new[] { "10", "20", "30", "40", "N50", "N60", "S70", "S80", "S90" };
             host.Add(charges.Select((c, i) => Psc("ChargeTypePSC", c, host.Ttid, i, "D1", isDefault: c == "10" ? "Y" : null)).ToArray());
@@ -34,7 +35,7 @@ namespace Backend.Tests
                 new PrivateSysCodeTypeQueryDTO { CodeType = "AddressType", GroupName = "Bcode", TTID = "PUBLIC" },
                 new PrivateSysCodeTypeQueryDTO { CodeType = "AddressType", GroupName = "Acode", TTID = host.Ttid },
                 new PrivateSysCodeTypeQueryDTO { CodeType = "Charge", GroupName = "Fees", TTID = host.Ttid },
-                new PrivateSysCodeTypeQueryDTO { CodeType = "Secret", GroupName = "Hidden", TTID = Other });
+                new PrivateSysCodeTypeQueryDTO { CodeType = "Secret", GroupName = "Hidden", TTID = OtherTtid });
 
             Assert.Equal("Depot=NDepot,Airport=NAirport,Office=NOffice,Home=NHome,Near=NNear,DefaultValue=Depot", Get<IPrivateSysCodeConvert>("AddressType"));
             Assert.Equal("Depot=NDepot,Office=NOffice,Home=NHome,Near=NNear,DefaultValue=Depot", Get<IAddressTypePSCConvert>("AddressType"));
@@ -75,7 +76,7 @@ namespace Backend.Tests
         [Fact]
         public void CustomerUserSeesOnlyItsUsableServiceLevelsAndTransportModes()
         {
-            var host = new TestHost("10", "CG1");
+            var host = new TestHost(UserIdentity.Customer, "CG1");
             host.Add(Psc("ServiceLevel", "S1", "PUBLIC", 1, isDefault: "Y"), Psc("ServiceLevel", "S2", "PUBLIC", 2), Psc("ServiceLevel", "S3", host.Ttid, 3));
             host.Add(new CustomerEditDTO { CustomerGID = "CG2", USABLE_SERVICE_LEVEL = "S1", USABLE_TM_GID = "TMG1" },
                 new CustomerEditDTO { CustomerGID = "CG1", USABLE_SERVICE_LEVEL = "S2,S3", USABLE_TM_GID = "TMG2" });
@@ -110,17 +111,17 @@ namespace Backend.Tests
             host.Add(new PackageConvertQueryDTO { PackGID = "PG1", PackID = "PLT", PackName = "Pallet", IS_ACTIVE = "Y", IS_USED_TMS = "Y" });
             UserContext.SetLoginUser(null);
 
-            Assert.Null(R<IPrivateSysCodeConvert>().GetConvertDictionary("ChargeTypePSC"));
-            Assert.Null(R<IConverConfigurationTblCode>().GetConvertDictionary("VAS_CLASS"));
-            Assert.Null(R<IConvertConfigrationTblCode>().GetConvertDictionary("VAS_CLASS"));
+            Assert.Null(Resolve<IPrivateSysCodeConvert>().GetConvertDictionary("ChargeTypePSC"));
+            Assert.Null(Resolve<IConverConfigurationTblCode>().GetConvertDictionary("VAS_CLASS"));
+            Assert.Null(Resolve<IConvertConfigrationTblCode>().GetConvertDictionary("VAS_CLASS"));
             var gated = new IConvertValue[]
             {
-                R<ITMSPrivateSysCodeConvert>(), R<IChargeTypeConvert>(), R<IChargeTypeByInvoiceConvert>(), R<IImportPrivateSysCodeConvert>(),
-                R<IIncludeBaseChargeTypeConvert>(), R<IConvertServiceLevel>(), R<IConvertPrivateSysCodeType>(), R<IConfigrationStatusValueConvert>(),
-                R<IConvertVasClassGroupId>(), R<IConvertCity>(), R<IConvertCounty>(), R<IConvertProvince>(), R<IConvertStreet>(),
-                R<IConvertCountryID>(), R<IConvertCountryInfoCode3ID>(), R<IConvertOwners>(), R<IConvertConfigrationInfo>(), R<IConvertFactorys>(),
-                R<IConvertWareHouses>(), R<IConvertDepartment>(), R<IServiceProviderConvert>(), R<IConvertTransportMode>(),
-                R<ITransportModeConvert>(), R<IPackageUomConvert>(), R<IPackageIdUomConvert>()
+                Resolve<ITMSPrivateSysCodeConvert>(), Resolve<IChargeTypeConvert>(), Resolve<IChargeTypeByInvoiceConvert>(), Resolve<IImportPrivateSysCodeConvert>(),
+                Resolve<IIncludeBaseChargeTypeConvert>(), Resolve<IConvertServiceLevel>(), Resolve<IConvertPrivateSysCodeType>(), Resolve<IConfigrationStatusValueConvert>(),
+                Resolve<IConvertVasClassGroupId>(), Resolve<IConvertCity>(), Resolve<IConvertCounty>(), Resolve<IConvertProvince>(), Resolve<IConvertStreet>(),
+                Resolve<IConvertCountryID>(), Resolve<IConvertCountryInfoCode3ID>(), Resolve<IConvertOwners>(), Resolve<IConvertConfigrationInfo>(), Resolve<IConvertFactorys>(),
+                Resolve<IConvertWareHouses>(), Resolve<IConvertDepartment>(), Resolve<IServiceProviderConvert>(), Resolve<IConvertTransportMode>(),
+                Resolve<ITransportModeConvert>(), Resolve<IPackageUomConvert>(), Resolve<IPackageIdUomConvert>()
             };
             foreach (var param in new[] { "ChargeTypePSC", "ServiceLevel", "ORDER", "OWNER", "CountryCode2ID" })
             {
@@ -219,11 +220,11 @@ namespace Backend.Tests
                 new ServiceProviderQueryDTO { ServiceProviderGID = "SPG3", ServiceProviderID = "SP3", ServiceProviderName = "Zoom" },
                 new ServiceProviderQueryDTO { ServiceProviderGID = "SPG1", ServiceProviderID = "SP1", ServiceProviderName = "Acme" });
             host.Add(Tm("TMG1", "ROAD", "Y", host.Ttid, 2, "D1"), Tm("TMG2", "AIR", "Y", host.Ttid, 1, "D1"), Tm("TMG3", "SEA", "N", host.Ttid, 3, "D1"),
-                Tm("TMG4", "RAIL", "Y", Other, 3, "D1"), Tm("TMG5", "PIPE", "Y", host.Ttid, 3, "D2"));
+                Tm("TMG4", "RAIL", "Y", OtherTtid, 3, "D1"), Tm("TMG5", "PIPE", "Y", host.Ttid, 3, "D2"));
             host.Add(Pack("PG1", "PLT", "Pallet", "Y", "Y", 2), Pack("PG2", "CTN", "Carton", "Y", "Y", 1), Pack("PG3", "BOX", "Box", "Y", "N", 0), Pack("PG4", "BAG", "Bag", "N", "Y", 0));
 
             Assert.Equal("O2=Beta,O1=Alpha", Get<IConvertOwners>());
-            host.Add(Owner("O0", "Other", "Y", Other));
+            host.Add(Owner("O0", "Other", "Y", OtherTtid));
             Assert.Equal("O1=Alpha,O2=Beta", Get<IConvertConfigrationInfo>("OWNER"));
             Assert.Equal("", Get<IConvertConfigrationInfo>("CUSTOMER"));
             Assert.Equal("F1=Plant", Get<IConvertFactorys>());
@@ -241,7 +242,7 @@ namespace Backend.Tests
         {
             var host = new TestHost();
             host.Add(Lot("R", "Red", "COLOR", "Colour", "PUBLIC"), Lot("B", "Blue", "COLOR", "Colour", host.Ttid),
-                Lot("S", "Small", "SIZE", "Size", host.Ttid), Lot("R", "Round", "SHAPE", "Shape", Other));
+                Lot("S", "Small", "SIZE", "Size", host.Ttid), Lot("R", "Round", "SHAPE", "Shape", OtherTtid));
             host.Add(new VasClassQueryDTO { VAS_CLASS_ID = "V2", VAS_CLASS_NAME = "Label", IS_ACTIVE = "Y", SEQ_NO = 2 },
                 new VasClassQueryDTO { VAS_CLASS_ID = "V1", VAS_CLASS_NAME = "Pack", IS_ACTIVE = "Y", SEQ_NO = 1 },
                 new VasClassQueryDTO { VAS_CLASS_ID = "V3", VAS_CLASS_NAME = "Old", IS_ACTIVE = "N", SEQ_NO = 0 });
@@ -266,15 +267,15 @@ namespace Backend.Tests
         {
             var host = new TestHost();
             host.Add(new StatusValueDTO { STATUS_TYPE = "ORDER", STATUS_ID = "10", DESCRIPTION = "Open", TTID = host.Ttid },
-                new StatusValueDTO { STATUS_TYPE = "ORDER", STATUS_ID = "30", DESCRIPTION = "Lost", TTID = Other },
+                new StatusValueDTO { STATUS_TYPE = "ORDER", STATUS_ID = "30", DESCRIPTION = "Lost", TTID = OtherTtid },
                 new StatusValueDTO { STATUS_TYPE = "TASK", STATUS_ID = "10", DESCRIPTION = "Todo", TTID = host.Ttid },
                 new StatusValueDTO { STATUS_TYPE = "TASK", STATUS_ID = "20", DESCRIPTION = "Done", TTID = host.Ttid },
-                new StatusValueDTO { STATUS_TYPE = "TASK", STATUS_ID = "15", DESCRIPTION = "Held", TTID = Other });
+                new StatusValueDTO { STATUS_TYPE = "TASK", STATUS_ID = "15", DESCRIPTION = "Held", TTID = OtherTtid });
             host.Add(new SysModule { SysId = "TMS", SysName = "Transport", SysEnName = "TMS", Modules = { Module("M1", "Orders", "Order"), Module("M2", "Bills", "Bill") } },
                 new SysModule { SysId = "WMS", SysName = "Warehouse", SysEnName = "WMS", Modules = { Module("M1", "Stock orders", "StockOrder"), Module("M3", "Stock", "Stock") } });
 
             Assert.Equal("10=Open", Get<IConfigrationStatusValueConvert>("ORDER"));
-            var bar = R<IConfigrationStatusBarConvert>().GetStatusBarParas("TASK", "20");
+            var bar = Resolve<IConfigrationStatusBarConvert>().GetStatusBarParas("TASK", "20");
             Assert.Equal("10:Todo:False,20:Done:True", string.Join(",", bar.Select(b => $"{b.STATUS_ID}:{b.DESCRIPTION}:{b.IsCurrent}")));
             Assert.Equal("TMS=Transport,WMS=Warehouse", Get<IConvertSysName>());
             Assert.Equal("StockOrder=Stock orders,Stock=Stock", Get<IConvertModuleName>("WMS"));
@@ -305,11 +306,11 @@ namespace Backend.Tests
             Assert.Equal("Customer=客户,Owner=货主,Item=商品,Location=地址,ServiceProvider=承运商", Get<IConvertLogModule>());
         }
 
-        private static T R<T>() => ConvertValueRegister.ResolveConvertValue<T>();
+        private static T Resolve<T>() => ConvertValueRegister.ResolveConvertValue<T>();
 
         private static string Get<T>(string param = null) where T : IConvertValue
         {
-            var map = R<T>().GetConvertDictionary(param);
+            var map = Resolve<T>().GetConvertDictionary(param);
             return map == null ? null : string.Join(",", map.Select(x => x.Key + "=" + x.Value));
         }
 

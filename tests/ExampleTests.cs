@@ -11,8 +11,8 @@ namespace Backend.Tests
             Console.SetOut(output);
             try
             {
-                var data = Path.Combine(AppContext.BaseDirectory, "data.json");
-                var json = File.ReadAllText(data).Replace("\"Germany\"", "\"Deutschland\"");
+                var dataFile = Path.Combine(AppContext.BaseDirectory, "data.json");
+                var json = File.ReadAllText(dataFile).Replace("\"Germany\"", "\"Deutschland\"");
                 File.WriteAllText(changed, json);
                 var entry = typeof(SCM.Example.ExampleHost).Assembly.EntryPoint;
                 entry.Invoke(null, new object[] { new[] { changed } });

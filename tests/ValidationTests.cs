@@ -17,7 +17,7 @@ namespace Backend.Tests
     {
         private static IOpenApiValidation Validator(ValidationType type) => new ValidatorFactory(Context.CurrentWorkContext).GetValidator(type);
 
-        private static Outcome R<T>(ValidationResult<T> r) =>
+        private static Outcome OutcomeOf<T>(ValidationResult<T> r) =>
             (r.Success, r.ErrorCode, r.IdValue, r.GidValue, r.NameValue, r.ErrorMsg);
 
         [Fact]
@@ -56,41 +56,41 @@ namespace Backend.Tests
 
             var cases = new (ValidationType Type, Func<IOpenApiValidation, string, string, Outcome> Check, string Domain, string Id, string Gid, string Name)[]
             {
-                (Location, (v, c, d) => R(v.LocationCheck(c, d)), "D1", "L1", "LG1", "Dock"),
-                (ServiceProvider, (v, c, d) => R(v.ServiceProviderCheck(c, d)), "D1", "S1", "SG1", "Fast"),
-                (Customer, (v, c, d) => R(v.CustomerCheck(c, d)), "D1", "C1", "CG1", "Acme"),
-                (Customer2, (v, c, d) => R(v.BuCustomerCheck(c, d)), "D1", "C1", "CG1", "Acme"),
-                (Vendor, (v, c, d) => R(v.VendorCheck(c, d)), "D1", "V1", "VG1", "Vend"),
-                (TransportMode, (v, c, d) => R(v.TransportModeCheck(c, d)), "D1", "T1", "TG1", "Road"),
-                (Item, (v, c, d) => R(v.ItemCheck(c, d)), "D1", "I1", "IG1", "Bolt"),
-                (Package, (v, c, d) => R(v.PackageCheck(c, d)), "D1", "K1", "KG1", "Box"),
-                (ProductType, (v, c, d) => R(v.ProductTypeCheck(c, d)), "D1", "P0", "PG0", "Any"),
-                (ProductType1, (v, c, d) => R(v.ProductTypeCheck(c, d)), "D1", "P1", "PG1", "Class20"),
-                (ProductType2, (v, c, d) => R(v.ProductTypeCheck(c, d)), "D1", "P2", "PG2", "Class10"),
-                (Company, (v, c, d) => R(v.CompanyCheck(c, d)), "D1", "CO1", "COG1", "Corp"),
-                (Factory, (v, c, d) => R(v.FactoryCheck(c, d)), "D1", "F1", "FG1", "Mill"),
-                (InventoryLocation, (v, c, d) => R(v.InventoryLocationCheck(c, d)), "D1", "W1", "WG1", "Store"),
-                (CostCenter, (v, c, d) => R(v.CostCenterCheck(c, d)), "D1", "CC1", "CCG1", "Ops"),
-                (Project, (v, c, d) => R(v.ProjectCheck(c, d)), "D1", "PR1", "PRG1", "Roll"),
-                (BusinessOrg, (v, c, d) => R(v.BusinessOrgCheck(c, d)), "D1", "B1", "BG1", "Unit"),
-                (BusinessDept, (v, c, d) => R(v.BusinessDeptCheck(c, d)), "D1", "DP1", "DPG1", "Sales"),
-                (LotTemplate, (v, c, d) => R(v.LotTemplateCheck(c, d)), "D1", "LT1", null, "Lots"),
-                (WH, (v, c, d) => R(v.WHCheck(c, d)), "D1", "WH1", "WHG1", "Main"),
-                (Owner, (v, c, d) => R(v.OwnerCheck(c, d)), "D1", "O1", "OG1", "Own"),
-                (Country, (v, c, _) => R(v.CountryCheck(c)), null, "CHN", null, "China"),
-                (Zone1, (v, c, d) => R(v.ZoneCheck(c, d)), "D1", "Z1", "ZG1", "Zone 1"),
-                (Zone2, (v, c, d) => R(v.ZoneCheck(c, d)), "D1", "Z2", "ZG2", "Zone 2"),
-                (Zone3, (v, c, d) => R(v.ZoneCheck(c, d)), "D1", "Z3", "ZG3", "Zone 3"),
-                (Zone4, (v, c, d) => R(v.ZoneCheck(c, d)), "D1", "Z4", "ZG4", "Zone 4"),
-                (Zone5, (v, c, d) => R(v.ZoneCheck(c, d)), "D1", "Z5", "ZG5", "Zone 5"),
-                (Province, (v, c, d) => R(v.ProvinceCheck(c, d)), "D1", "PV1", "PVC1", "Hebei"),
-                (City, (v, c, d) => R(v.CityCheck(c, d)), "D1", "CT1", "CTC1", "Baoding"),
-                (County, (v, c, d) => R(v.CountyCheck(c, d)), "D1", "CY1", "CYC1", "Li"),
-                (Street, (v, c, d) => R(v.StreetCheck(c, d)), "D1", "Main St", "STG1", "Main St"),
-                (CountryChar2Code, (v, c, _) => R(v.CountryChar2CodeCheck(c)), null, "CN", null, "China"),
-                (CountryChar3Code, (v, c, _) => R(v.CountryChar3CodeCheck(c)), null, "CHN", null, "China"),
-                (Division, (v, c, d) => R(v.DivisionCheck(c, d)), "CN", "110000", null, "Beijing"),
-                (UOM, (v, c, _) => R(v.Validate<UomQueryDTO>(new ValidationParam { IdValue = c, IdFildName = "UOM_ID" })), null, "KG", null, null),
+                (Location, (v, c, d) => OutcomeOf(v.LocationCheck(c, d)), "D1", "L1", "LG1", "Dock"),
+                (ServiceProvider, (v, c, d) => OutcomeOf(v.ServiceProviderCheck(c, d)), "D1", "S1", "SG1", "Fast"),
+                (Customer, (v, c, d) => OutcomeOf(v.CustomerCheck(c, d)), "D1", "C1", "CG1", "Acme"),
+                (Customer2, (v, c, d) => OutcomeOf(v.BuCustomerCheck(c, d)), "D1", "C1", "CG1", "Acme"),
+                (Vendor, (v, c, d) => OutcomeOf(v.VendorCheck(c, d)), "D1", "V1", "VG1", "Vend"),
+                (TransportMode, (v, c, d) => OutcomeOf(v.TransportModeCheck(c, d)), "D1", "T1", "TG1", "Road"),
+                (Item, (v, c, d) => OutcomeOf(v.ItemCheck(c, d)), "D1", "I1", "IG1", "Bolt"),
+                (Package, (v, c, d) => OutcomeOf(v.PackageCheck(c, d)), "D1", "K1", "KG1", "Box"),
+                (ProductType, (v, c, d) => OutcomeOf(v.ProductTypeCheck(c, d)), "D1", "P0", "PG0", "Any"),
+                (ProductType1, (v, c, d) => OutcomeOf(v.ProductTypeCheck(c, d)), "D1", "P1", "PG1", "Class20"),
+                (ProductType2, (v, c, d) => OutcomeOf(v.ProductTypeCheck(c, d)), "D1", "P2", "PG2", "Class10"),
+                (Company, (v, c, d) => OutcomeOf(v.CompanyCheck(c, d)), "D1", "CO1", "COG1", "Corp"),
+                (Factory, (v, c, d) => OutcomeOf(v.FactoryCheck(c, d)), "D1", "F1", "FG1", "Mill"),
+                (InventoryLocation, (v, c, d) => OutcomeOf(v.InventoryLocationCheck(c, d)), "D1", "W1", "WG1", "Store"),
+                (CostCenter, (v, c, d) => OutcomeOf(v.CostCenterCheck(c, d)), "D1", "CC1", "CCG1", "Ops"),
+                (Project, (v, c, d) => OutcomeOf(v.ProjectCheck(c, d)), "D1", "PR1", "PRG1", "Roll"),
+                (BusinessOrg, (v, c, d) => OutcomeOf(v.BusinessOrgCheck(c, d)), "D1", "B1", "BG1", "Unit"),
+                (BusinessDept, (v, c, d) => OutcomeOf(v.BusinessDeptCheck(c, d)), "D1", "DP1", "DPG1", "Sales"),
+                (LotTemplate, (v, c, d) => OutcomeOf(v.LotTemplateCheck(c, d)), "D1", "LT1", null, "Lots"),
+                (WH, (v, c, d) => OutcomeOf(v.WHCheck(c, d)), "D1", "WH1", "WHG1", "Main"),
+                (Owner, (v, c, d) => OutcomeOf(v.OwnerCheck(c, d)), "D1", "O1", "OG1", "Own"),
+                (Country, (v, c, _) => OutcomeOf(v.CountryCheck(c)), null, "CHN", null, "China"),
+                (Zone1, (v, c, d) => OutcomeOf(v.ZoneCheck(c, d)), "D1", "Z1", "ZG1", "Zone 1"),
+                (Zone2, (v, c, d) => OutcomeOf(v.ZoneCheck(c, d)), "D1", "Z2", "ZG2", "Zone 2"),
+                (Zone3, (v, c, d) => OutcomeOf(v.ZoneCheck(c, d)), "D1", "Z3", "ZG3", "Zone 3"),
+                (Zone4, (v, c, d) => OutcomeOf(v.ZoneCheck(c, d)), "D1", "Z4", "ZG4", "Zone 4"),
+                (Zone5, (v, c, d) => OutcomeOf(v.ZoneCheck(c, d)), "D1", "Z5", "ZG5", "Zone 5"),
+                (Province, (v, c, d) => OutcomeOf(v.ProvinceCheck(c, d)), "D1", "PV1", "PVC1", "Hebei"),
+                (City, (v, c, d) => OutcomeOf(v.CityCheck(c, d)), "D1", "CT1", "CTC1", "Baoding"),
+                (County, (v, c, d) => OutcomeOf(v.CountyCheck(c, d)), "D1", "CY1", "CYC1", "Li"),
+                (Street, (v, c, d) => OutcomeOf(v.StreetCheck(c, d)), "D1", "Main St", "STG1", "Main St"),
+                (CountryChar2Code, (v, c, _) => OutcomeOf(v.CountryChar2CodeCheck(c)), null, "CN", null, "China"),
+                (CountryChar3Code, (v, c, _) => OutcomeOf(v.CountryChar3CodeCheck(c)), null, "CHN", null, "China"),
+                (Division, (v, c, d) => OutcomeOf(v.DivisionCheck(c, d)), "CN", "110000", null, "Beijing"),
+                (UOM, (v, c, _) => OutcomeOf(v.Validate<UomQueryDTO>(new ValidationParam { IdValue = c, IdFildName = "UOM_ID" })), null, "KG", null, null),
             };
             foreach (var (type, check, domain, id, gid, name) in cases)
             {
@@ -229,9 +229,9 @@ namespace Backend.Tests
             Assert.Equal((false, Code.NotMatch, "域已超出上限"), (tooLong.Success, tooLong.ErrorCode, tooLong.ErrorMsg));
 
             var group = Validator(ServiceProviderGroup);
-            Assert.Equal((true, Code.None, "G2,G1,G2", null, null, null), R(group.ServiceProviderGroupCheck("G2,G1,G2", "D1")));
-            Assert.Equal((false, Code.param_error, null, null, null, "承运商组无效=>G3,G4"), R(group.ServiceProviderGroupCheck("G1,G3,G4", "D1")));
-            Assert.Equal((false, Code.param_error, null, null, null, "承运商组已超出上限"), R(group.ServiceProviderGroupCheck(new string('G', 1001), "D1")));
+            Assert.Equal((true, Code.None, "G2,G1,G2", null, null, null), OutcomeOf(group.ServiceProviderGroupCheck("G2,G1,G2", "D1")));
+            Assert.Equal((false, Code.param_error, null, null, null, "承运商组无效=>G3,G4"), OutcomeOf(group.ServiceProviderGroupCheck("G1,G3,G4", "D1")));
+            Assert.Equal((false, Code.param_error, null, null, null, "承运商组已超出上限"), OutcomeOf(group.ServiceProviderGroupCheck(new string('G', 1001), "D1")));
 
             var countries = Validator(DivisionCountry).Validate<CountryQueryDTO>(new ValidationParam { IdValue = "CN,XX" });
             Assert.Equal((false, Code.InvalidData, "国家二字码无效=>XX", "CN"), (countries.Success, countries.ErrorCode, countries.ErrorMsg, countries.ResultDto.CHAR2_CODE));
@@ -269,11 +269,11 @@ namespace Backend.Tests
                 new DivisionQueryDTO { DIVISION_CODE = "130000", DIVISION_NAME = "Hebei B", CHAR2_CODE = "CN", ENABLE = "Y" });
             var validator = Validator(Division);
 
-            Assert.Equal((true, Code.Empty, null, null, null, null), R(validator.DivisionCheck("", "CN")));
-            Assert.Equal((false, Code.NotMatch, null, null, null, "[CHAR2_CODE(JP)]/[DIVISION_CODE(110000)]未匹配到基础数据"), R(validator.DivisionCheck("110000", "JP")));
-            Assert.Equal((false, Code.NotMatch, null, null, null, "[DIVISION_CODE(120000)]未匹配到基础数据"), R(validator.DivisionCheck("120000", "CN")));
-            Assert.Equal((false, Code.MultipleMatch, null, null, null, "[CHAR2_CODE(CN)]/[DIVISION_CODE(130000)]匹配到多条主数据"), R(validator.DivisionCheck("130000", "CN")));
-            Assert.Equal((false, Code.MultipleMatch, null, null, null, "[DIVISION_CODE(110000)]匹配到多条主数据"), R(validator.DivisionCheck("110000", "")));
+            Assert.Equal((true, Code.Empty, null, null, null, null), OutcomeOf(validator.DivisionCheck("", "CN")));
+            Assert.Equal((false, Code.NotMatch, null, null, null, "[CHAR2_CODE(JP)]/[DIVISION_CODE(110000)]未匹配到基础数据"), OutcomeOf(validator.DivisionCheck("110000", "JP")));
+            Assert.Equal((false, Code.NotMatch, null, null, null, "[DIVISION_CODE(120000)]未匹配到基础数据"), OutcomeOf(validator.DivisionCheck("120000", "CN")));
+            Assert.Equal((false, Code.MultipleMatch, null, null, null, "[CHAR2_CODE(CN)]/[DIVISION_CODE(130000)]匹配到多条主数据"), OutcomeOf(validator.DivisionCheck("130000", "CN")));
+            Assert.Equal((false, Code.MultipleMatch, null, null, null, "[DIVISION_CODE(110000)]匹配到多条主数据"), OutcomeOf(validator.DivisionCheck("110000", "")));
         }
 
         [Fact]

@@ -48,7 +48,8 @@ namespace SCM.StandIn.Server
         }
 
         /// <summary>
-        /// The rows the search selects, sorted by its SortField (or SortDirection) and paged;
+        /// The rows the search selects, sorted by its SortField (in SortDirection where a field
+        /// names no direction) and paged;
         /// with paging off, the first page.
         /// </summary>
         public List<T> Query<T>(SearchParameters searchParameters, IEnumerable<T> rows = null)

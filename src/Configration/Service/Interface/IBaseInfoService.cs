@@ -167,9 +167,8 @@ namespace SCM.Configration.Service.Interface
         List<PackageConvertQueryDTO> GetQueryPackageConvertModeListNoCache(ref Quantum.FrameWorkCore.EFEx.DynamicSearch.SearchParameters searchParameters);
         #region 根据包装明细主档中的GID获取 包装类型 HQTY Item  UOM1 的Dictionary
         /// <summary>
-        /// Result is cached on the client side with an absolute expiry of 600 (ten minutes, going
-        /// by the 300 = 5 minutes noted further down). A pack edited within that window can still
-        /// show old values.
+        /// Result is cached on the client side with an absolute expiry of 600 (ten minutes). A pack
+        /// edited within that window can still show old values.
         /// </summary>
         [OperationContract]
         [WcfApiLocalCache(Policy = WcfApiLocalCachePolicy.Absolute, TimeOut = 600)]
@@ -438,7 +437,7 @@ namespace SCM.Configration.Service.Interface
         #endregion
         #region TransportMode
         /// <summary>
-        /// The tenant id comes first here, unlike most other methods, which put it last.
+        /// The tenant id comes first here.
         /// </summary>
         [OperationContract]
         TransportModeQueryDTO GetTransportModeQueryDTO(string ttid, string transportModeGID);

@@ -1,4 +1,5 @@
-// Stand-in for another service's contract: types the configuration contract only names.
+// Stand-in for another service's contract: the Cloud common-data DTOs that the configuration
+// contract uses.
 namespace SCM.Cloud.DTO.CommonData
 {
     public class CountryCode3QueryDTO

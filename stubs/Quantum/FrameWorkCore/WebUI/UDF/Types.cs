@@ -1,4 +1,5 @@
-// Stand-in for the Quantum framework: types the contract only names.
+// Stand-in for the Quantum framework: UDF types the contract only names, and the UDF query-cache
+// fallback it implements.
 namespace Quantum.FrameWorkCore.WebUI.UDF
 {
     public class QtGridUdfSearchTemplate { }
@@ -10,10 +11,7 @@ namespace Quantum.FrameWorkCore.WebUI.UDF
     public class UdfDisplayForQuerySet { }
     public class UdfDisplayForToolTip { }
     public class UdfRecordSetLine { }
-}
 
-namespace Quantum.FrameWorkCore.WebUI.UDF
-{
     public interface IUdfQueryCacheFallbackProvider
     {
         void RebuildUdfQueryCache(string ttid, string typeName);
