@@ -4,8 +4,6 @@ using SCM.Contract.Configration.IService.Proxy;
 using Quantum.Framework.ImportExport.Abstractions.Interfaces;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch.Model;
-using PrivateSysCodeQueryDTO = SCM.Configration.DTO.Query.PrivateSysCodeQueryDTO;
-using PublicSysCodeQueryDTO = SCM.Configration.DTO.Query.PublicSysCodeQueryDTO;
 
 namespace SCM.Contract.Configration.IService.Features
 {
